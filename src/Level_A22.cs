@@ -1,0 +1,49 @@
+using UnityEngine;
+
+/// <summary>
+/// Level A22 follows A21's path in the opposite direction, going left first, with a quicker
+/// crossing.
+/// </summary>
+public class Level_A22 : MonoBehaviour
+{
+	public void ReadLevel()
+	{
+		// isFadeInFadeOutLevel is cleared here as well.
+		LevelController.isFadeInFadeOutLevel = false;
+		LevelController.numOfPins = 6;
+		for (int i=1; i<=LevelController.numOfPins; i++)
+		{
+			LevelController.dart_l1[i] = 1.0f;
+			LevelController.dart_t1[i] = 0.3f;
+			LevelController.dart_t2[i] = 0.05f;
+			LevelController.dart_type[i] = PinTypes.normal;
+			LevelController.dart_color[i] = PinColors.white;
+			LevelController.dart_speed[i] = 1.0f;
+		}
+		LevelController.numOfBlocks = 1;
+		LevelController.block_l1[1] = 2.0f;
+		LevelController.block_t1[1] = 0.2f;
+		LevelController.block_d1[1] = 3.5f;
+		LevelController.block_color[1] = BallColors.blue;
+		LevelController.block_type[1] = BlockType.none;
+		LevelController.n_algorithm[1] = 3;
+
+		float dt = 1f;
+		LevelController.x_algorithm[1,0] = 0.0f;
+		LevelController.y_algorithm[1,0] = LevelController.ybase+LevelController.block_d1[1];
+
+		LevelController.t_algorithm[1,1] = dt;
+		LevelController.x_algorithm[1,1] = -2f;
+		LevelController.y_algorithm[1,1] = LevelController.ybase+LevelController.block_d1[1]+2.5f;
+
+		// The 4-unit crossing takes 0.6, shorter than the 2-unit rise and fall legs with dt = 1.
+		LevelController.t_algorithm[1,2] = 0.6f;
+		LevelController.x_algorithm[1,2] = 2f;
+		LevelController.y_algorithm[1,2] = LevelController.ybase+LevelController.block_d1[1]+2.5f;
+
+		LevelController.t_algorithm[1,3] = dt;
+		LevelController.x_algorithm[1,3] = 0f;
+		// The last waypoint returns to the start point, so the loop closes without a jump.
+		LevelController.y_algorithm[1,3] = LevelController.ybase+LevelController.block_d1[1];
+	}
+}
