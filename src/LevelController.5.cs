@@ -7,9 +7,6 @@ using System.IO;
 public partial class LevelController : MonoBehaviour
 {
 
-    public static bool levelHasLaser;
-
-
     private IEnumerator DestroyStartMenuByDelay(float t1)
     {
         yield return new WaitForSeconds(t1);

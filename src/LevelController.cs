@@ -246,7 +246,7 @@ public partial class LevelController : MonoBehaviour
                 readLevel(MainObjectController.selectedLevel);
                 
                 GameObject.Find("Touch1").GetComponent<BoxCollider2D>().enabled = true;
-                GameObject.Find("AllCopySprites").GetComponent<AllSpritesController>().outAllPixels();
+                GameObject.Find("AllCopySprites").GetComponent<AllSpritesController>().outAllPixels(1f);
                 GameObject.Find("AllCopySprites").GetComponent<AllSpritesController>().LessAlphaAllSprites();
                 GameObject.Find("AllCopySprites").GetComponent<AllSpritesController>().LooseEffectOut();
                 changeCameraView(2);
