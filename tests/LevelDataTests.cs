@@ -1,13 +1,13 @@
 using UnityEngine;
 using Xunit;
 
-[Collection("Game")]
 public class LevelDataTests
 {
     [Fact]
     public void LevelA2ReadsItsNamedValuesIntoTheTablesAndItsPinsStickToItsBlock()
     {
         Host.Reset();
+        GameStatics.Reset();
         var levels = new GameObject("LevelSSS");
         levels.AddComponent<Level_A2>();
 

@@ -34,7 +34,7 @@ namespace UnityEngine
         public static void Reset()
         {
             roots.Clear(); coroutines.Clear(); invokes.Clear(); destroyQueue.Clear(); startQueue.Clear();
-            scenes.Clear(); sceneLoads.Clear();
+            scenes.Clear(); sceneLoads.Clear(); timers.Clear(); Errors.Clear();
             FrameCount = 0; InFrame = false;
             Time.Reset(); Input.Reset(); PlayerPrefs.Reset(); Application.Reset(); GUI.Reset(); Screen.Reset();
         }
@@ -52,6 +52,14 @@ namespace UnityEngine
         }
 
         // ---- objects --------------------------------------------------------------------------
+        /// <summary>Makes a prefab: an object kept outside the scene, for Instantiate to copy.</summary>
+        public static GameObject MakePrefab(string name)
+        {
+            var go = new GameObject(name) { isPrefab = true, wasActive = false };
+            roots.Remove(go);
+            return go;
+        }
+
         internal static void Register(GameObject go) => roots.Add(go);
         internal static void AddRoot(GameObject go) { if (!roots.Contains(go)) roots.Add(go); }
         internal static void RemoveRoot(GameObject go) => roots.Remove(go);
@@ -165,14 +173,23 @@ namespace UnityEngine
             if (m != null) Invoke(mb, m, m.GetParameters().Length == 0 ? null : new[] { value });
         }
 
+        // As in Unity, an exception in a script is logged and the frame goes on.
         static object Invoke(MonoBehaviour mb, MethodInfo m, object[] args)
         {
             try { return m.Invoke(mb, args); }
             catch (TargetInvocationException e) when (e.InnerException != null)
             {
-                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
-                throw;
+                Report(e.InnerException);
+                return null;
             }
+        }
+
+        /// <summary>Exceptions thrown by the game's scripts since the last Reset.</summary>
+        public static readonly List<Exception> Errors = new List<Exception>();
+        static void Report(Exception e)
+        {
+            Errors.Add(e);
+            Debug.LogException(e);
         }
 
         static IEnumerable<MonoBehaviour> LiveScripts()
@@ -199,7 +216,7 @@ namespace UnityEngine
             if (co.done) return;
             bool more;
             try { more = co.routine.MoveNext(); }
-            catch { Finish(co); throw; }
+            catch (Exception e) { Finish(co); Report(e); return; }
             if (!more) { Finish(co); return; }
             object y = co.routine.Current;
             co.waitingOn = y is WaitForSeconds w ? (object)(Time.time + w.seconds) : y;
@@ -247,7 +264,7 @@ namespace UnityEngine
             foreach (var t in timers.Where(t => Time.time >= t.due - 1e-5f).ToList())
             {
                 timers.Remove(t);
-                t.action();
+                try { t.action(); } catch (Exception e) { Report(e); }
             }
         }
 

@@ -75,6 +75,7 @@ namespace UnityEngine
         internal bool activeSelfFlag = true;
         internal bool keptOnLoad;
         internal bool wasActive;
+        internal bool isPrefab;
         public string tag { get; set; } = "Untagged";
         public int layer { get; set; }
         public Transform transform { get; private set; }
@@ -97,7 +98,7 @@ namespace UnityEngine
         }
 
         public bool activeSelf => activeSelfFlag;
-        public bool activeInHierarchy => !destroyed && activeSelfFlag && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
+        public bool activeInHierarchy => !destroyed && !isPrefab && activeSelfFlag && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
         [Obsolete] public bool active { get => activeInHierarchy; set => SetActive(value); }
 
         public void SetActive(bool value)

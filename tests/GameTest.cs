@@ -1,0 +1,41 @@
+using System;
+using System.IO;
+using System.Runtime.CompilerServices;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Launches the game in the example's scene with a fresh PlayerPrefs folder, and drives it as a player would.</summary>
+public abstract class GameTest : IDisposable
+{
+    [ModuleInitializer]
+    internal static void TakeStaticsSnapshot() => GameStatics.Reset();
+
+    protected readonly string DataPath = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
+
+    protected void Launch()
+    {
+        Debug.Sink = null;
+        GameScene.Launch(DataPath);
+    }
+
+    protected static void Run(float seconds) => Host.Run(seconds);
+
+    /// <summary>Presses the active object of that name and runs the frame that reads the press.</summary>
+    protected static GameObject Press(string name)
+    {
+        GameObject target = GameObject.Find(name);
+        Assert.True(target != null, name + " is not on screen");
+        Host.Press(target);
+        Host.Frame();
+        return target;
+    }
+
+    protected static void NoErrors() => Assert.Empty(Host.Errors);
+
+    public void Dispose()
+    {
+        if (Directory.Exists(DataPath)) Directory.Delete(DataPath, true);
+    }
+}
