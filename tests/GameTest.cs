@@ -34,6 +34,24 @@ public abstract class GameTest : IDisposable
 
     protected static void NoErrors() => Assert.Empty(Host.Errors);
 
+    /// <summary>Closes the first-time tip on screen with its OK button.</summary>
+    protected static void CloseTip()
+    {
+        Press("Butt-OK");
+        Run(1f);
+    }
+
+    /// <summary>From a first launch: the start page's Butt-Start, then the tip that leads to level 1's booster page.</summary>
+    protected void LaunchToBoosterPageOfLevel1()
+    {
+        Launch();
+        Run(3f);
+        Press("Butt-Start");
+        Run(3f);
+        CloseTip();
+        Run(2f);
+    }
+
     public void Dispose()
     {
         if (Directory.Exists(DataPath)) Directory.Delete(DataPath, true);
