@@ -221,6 +221,7 @@ public static partial class GameScene
     static void BuildStore()
     {
         GameObject iap = Root("IAP", typeof(Soomla.Store.Example.IAP));
+        iap.GetComponent<Soomla.Store.Example.IAP>().LoadingPage = Prefab("LoadingPage");
         FillArt(iap);
         Activate();
     }

@@ -515,10 +515,10 @@ public partial class LevelController : MonoBehaviour
 			if (GameObject.Find("Boost-Select0")){
 				GameObject gg1 = GameObject.Find("Boost-Select0").gameObject;
 				
-				// A hidden select sprite switches the level to eased mode. It adds
-				// simplifyCoinValue to the coin total and saves that total under totalCoin.
+				// A hidden select sprite means simplify was chosen: it is undone, and simplifyCoinValue
+				// is added back to the coin total and saved under totalCoin.
 				if(gg1.GetComponent<SpriteRenderer>().enabled == false){
-					isEasyfiedLevel = true ; 
+					isEasyfiedLevel = false ; 
 					gg1.GetComponent<SpriteRenderer>().enabled = true ;
 					gg1.transform.Find("Boost-Select1").GetComponent<SpriteRenderer>().enabled = false;
 					gg1.transform.Find("SimplifyCoinValue").gameObject.SetActive(true);

@@ -37,6 +37,7 @@ namespace UnityEngine
             scenes.Clear(); sceneLoads.Clear(); timers.Clear(); Errors.Clear();
             FrameCount = 0; InFrame = false;
             Time.Reset(); Input.Reset(); PlayerPrefs.Reset(); Application.Reset(); GUI.Reset(); Screen.Reset();
+            AndroidJavaObject.Calls.Clear(); Handheld.Vibrations = 0; Social.Progress.Clear(); Debug.Lines.Clear();
         }
 
         /// <summary>Registers the builder of a scene of the game, by build index and name.</summary>
