@@ -23,9 +23,11 @@ public class BB2controller : MonoBehaviour
 		isUp = true;
 		deltaOutY = 10.5f;
 		
+		// The start page drops once per opening; a scene reload (next level, home) does not bring it back.
 		if (MainObjectController.isGameOpening)
 		{
 			moveDownStartPage(false);
+			MainObjectController.isGameOpening = false;
 		}
 
 	}

@@ -24,6 +24,7 @@ public class SpinController : MonoBehaviour {
 	private string[] rewardThing = new string[9];
 	private int finalRewardNumber ;
 	void Start () {
+		name = "RoulletePrefab"; // the name Escape looks the wheel up by
 		rewardThing[1] ="Laser for +20 attempts";
 		rewardThing[2] ="Extra Life for +10 attempts";
 		rewardThing[3] ="+200 Coins";

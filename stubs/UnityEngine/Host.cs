@@ -43,9 +43,10 @@ namespace UnityEngine
         /// <summary>Registers the builder of a scene of the game, by build index and name.</summary>
         public static void RegisterScene(int index, string name, Action build) => scenes[index] = (name, build);
 
-        /// <summary>Builds scene 0 and starts the player, as Unity does on launch.</summary>
+        /// <summary>Builds scene 0 and starts the player, as Unity does on launch (its data folder exists).</summary>
         public static void Launch(int sceneIndex = 0)
         {
+            System.IO.Directory.CreateDirectory(Application.persistentDataPath);
             PlayerPrefs.Load();
             Application.loadedLevel = sceneIndex;
             Application.loadedLevelName = scenes[sceneIndex].name;
@@ -339,12 +340,23 @@ namespace UnityEngine
         /// <summary>Types text into the next GUI.TextField drawn.</summary>
         public static void Type(string text) => GUI.typed = text;
 
-        /// <summary>Reports a trigger contact between two colliders, as the physics engine would.</summary>
+        /// <summary>Reports a trigger contact between two colliders, as the physics engine would: each
+        /// side's message goes to the collider's object and, as in Unity, to the object of the
+        /// Rigidbody2D the collider is attached to (its nearest ancestor with one).</summary>
         public static void Contact(Collider2D a, Collider2D b, bool stay = false)
         {
             string msg = stay ? "OnTriggerStay2D" : "OnTriggerEnter2D";
-            foreach (MonoBehaviour mb in a.gameObject.components.OfType<MonoBehaviour>().Where(m => m.isActiveAndEnabled).ToList()) CallByName(mb, msg, b);
-            foreach (MonoBehaviour mb in b.gameObject.components.OfType<MonoBehaviour>().Where(m => m.isActiveAndEnabled).ToList()) CallByName(mb, msg, a);
+            foreach (var (self, other) in new[] { (a, b), (b, a) })
+                foreach (GameObject go in ContactReceivers(self))
+                    foreach (MonoBehaviour mb in go.components.OfType<MonoBehaviour>().Where(m => m.isActiveAndEnabled).ToList()) CallByName(mb, msg, other);
+        }
+
+        static IEnumerable<GameObject> ContactReceivers(Collider2D c)
+        {
+            yield return c.gameObject;
+            Transform body = c.transform;
+            while (body != null && !body.gameObject.components.OfType<Rigidbody2D>().Any()) body = body.parent;
+            if (body != null && body != c.transform) yield return body.gameObject;
         }
 
         public static void ApplicationPause(bool paused)
