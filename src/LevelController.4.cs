@@ -64,8 +64,9 @@ public partial class LevelController : MonoBehaviour {
 						}
 						readLevel (MainObjectController.selectedLevel);
 
-						// The tutorial step runs only on level 1 and only while FTF01 is still 0.
+						// The tutorial step runs only on level 1 and only once: FTF01 is stored as it is queued.
 						if(MainObjectController.selectedLevel == 1 && PlayerPrefs.GetInt("FTF01") == 0){
+							PlayerPrefs.SetInt("FTF01" , 1);
 							StartCoroutine(makeFTFByDelay ("02" , 3.2f));
 						}
 						
