@@ -146,6 +146,7 @@ public class MainObjectController : MonoBehaviour {
 			canGetInputTouch = true;
 
 			Application.LoadLevelAdditive("MyIAP");
+			Instantiate(FirstAdPrefab); // the full-page ad, shown once its picture is downloaded
 			
 			// A stored 0 means no level was chosen yet, so level 1 is used and saved.
 			if(PlayerPrefs.GetInt("selectedLevel")==0){

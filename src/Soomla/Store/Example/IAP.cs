@@ -197,7 +197,7 @@ namespace Soomla.Store.Example
 
 
 					if(hitObject.transform.name == "Butt-Buy-Coin1" || hitObject.transform.name == "Butt-Buy-Coin2" || hitObject.transform.name == "Butt-Buy-Coin3" || 
-					   hitObject.transform.name == "Buy-ExtraLife" || hitObject.transform.name == "Buy-RemoveAd" || hitObject.transform.name == "Butt-Restore" ||
+					   hitObject.transform.name == "Buy-ExtraLife" || hitObject.transform.name == "Buy-RemoveAd" ||
 					   hitObject.transform.name == "Buy-Laser"
 					   ){
 						// -100 marks a purchase in progress, so taps during it are ignored.
