@@ -71,8 +71,9 @@ public static partial class GameScene
     {
         // The persistent object first: its Start opens the game before the others start.
         GameObject main = Root("MainObject", typeof(MainObjectController), typeof(myAdMobController), typeof(UnityAdController),
-            typeof(GameCenter), typeof(PushNotificationsAndroid), typeof(GoogleAnalyticsV3));
-        main.GetComponent<MainObjectController>().googleAnalytics = main.GetComponent<GoogleAnalyticsV3>();
+            typeof(GameCenter), typeof(PushNotificationsAndroid));
+        // Analytics: its own object, kept over scene loads by GAV3controller.
+        main.GetComponent<MainObjectController>().googleAnalytics = Root("GAv3", typeof(GoogleAnalyticsV3), typeof(GAV3controller)).GetComponent<GoogleAnalyticsV3>();
         main.GetComponent<MainObjectController>().FirstAdPrefab = Prefab("FirstAdPrefab", typeof(FirstAdController));
 
         GameObject camera = Root("Main Camera", typeof(Camera));
@@ -141,6 +142,9 @@ public static partial class GameScene
         BuildRewards(main, lc, bb2, menu);
         BuildServices(main, lc, bb2, menu);
         BuildTips(main, lc, bb2, menu);
+
+        // BB2's pages start hidden; BB2controller shows one at a time.
+        foreach (Transform page in bb2.transform) page.gameObject.SetActive(false);
 
         foreach (GameObject root in roots) FillArt(root);
         Activate();

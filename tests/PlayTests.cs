@@ -301,8 +301,12 @@ public class PlayTests : GameTest
         Assert.Equal(69, MainObjectController.touchOrderTurn);
         Assert.Equal(17, MainObjectController.selectedLevel);
 
+        // "Later" goes on without the rating and its coins.
         Press("Butt-Later");
         Assert.Equal(18, MainObjectController.selectedLevel);
+        Assert.Equal(0, PlayerPrefs.GetInt("hasRatedUs"));
+        Assert.Equal(70, PlayerPrefs.GetInt("totalCoin"));
+        Assert.Empty(Application.OpenedUrls);
         NoErrors();
     }
 

@@ -196,18 +196,4 @@ public class RewardTests : GameTest
         Assert.Equal(18, MainObjectController.selectedLevel);
         NoErrors();
     }
-
-    [Fact]
-    public void LaterGoesToTheNextLevelWithoutRatingOrCoins()
-    {
-        WinLevel17();
-        Press("Butt-GoNext");
-        Run(1.5f);
-        Press("Butt-Later");
-        Assert.Equal(0, PlayerPrefs.GetInt("hasRatedUs"));
-        Assert.Equal(70, PlayerPrefs.GetInt("totalCoin"));
-        Assert.Empty(Application.OpenedUrls);
-        Assert.Equal(18, MainObjectController.selectedLevel);
-        NoErrors();
-    }
 }
