@@ -22,8 +22,8 @@ public static partial class GameScene
         Button(bb2, "BoosterMenu/Boost-Select0");
         Button(bb2, "BoosterMenu/Select-Disable");
         Child(bb2, "BoosterMenu/BuyTextSSS/BoostNotEnoughCoin");
-        Child(bb2, "BoosterMenu/BuyTextSSS/Butt-Buy-Coin1");
-        Child(bb2, "BoosterMenu/BuyTextSSS/Butt-Buy-Coin2");
+        Button(bb2, "BoosterMenu/BuyTextSSS/Butt-Buy-Coin1");
+        Button(bb2, "BoosterMenu/BuyTextSSS/Butt-Buy-Coin2");
 
         // Information page of a passed level.
         Child(bb2, "InformationPage/InfoText1");

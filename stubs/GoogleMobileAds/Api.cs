@@ -40,8 +40,6 @@ namespace GoogleMobileAds.Api
         public void ReportLoaded() => AdLoaded?.Invoke(this, EventArgs.Empty);
         public void ReportFailedToLoad(string message) => AdFailedToLoad?.Invoke(this, new AdFailedToLoadEventArgs { Message = message });
         protected void Opened() => AdOpened?.Invoke(this, EventArgs.Empty);
-        public void ReportClosed() { AdClosing?.Invoke(this, EventArgs.Empty); AdClosed?.Invoke(this, EventArgs.Empty); }
-        public void ReportLeftApplication() => AdLeftApplication?.Invoke(this, EventArgs.Empty);
         public static readonly List<AdView> Created = new List<AdView>();
     }
 

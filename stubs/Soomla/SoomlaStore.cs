@@ -30,15 +30,6 @@ namespace Soomla.Store
         /// <summary>Currency, new balance, amount added.</summary>
         public static Action<VirtualCurrency, int, int> OnCurrencyBalanceChanged;
         public static Action<int> OnUnexpectedStoreError;
-
-        internal static void Clear()
-        {
-            OnSoomlaStoreInitialized = OnBillingSupported = OnBillingNotSupported = OnRestoreTransactionsStarted = null;
-            OnItemPurchaseStarted = OnMarketPurchaseStarted = OnMarketPurchaseCancelled = null;
-            OnItemPurchased = null;
-            OnCurrencyBalanceChanged = null;
-            OnUnexpectedStoreError = null;
-        }
     }
 
     public static class SoomlaStore
@@ -49,15 +40,6 @@ namespace Soomla.Store
             StoreInfo.Load(storeAssets);
             Debug.Log("[Soomla] Initialize: " + StoreInfo.CurrencyPacks.Count + " currency packs, " + StoreInfo.Goods.Count + " goods");
             StoreEvents.OnSoomlaStoreInitialized?.Invoke();
-        }
-
-        /// <summary>Forgets the catalogue, balances, event handlers and opened example windows (between tests).</summary>
-        public static void ResetForTest()
-        {
-            StoreInfo.Load(null);
-            StoreInventory.balances.Clear();
-            StoreEvents.Clear();
-            Example.ExampleWindow.OpenCount = 0;
         }
     }
 
@@ -70,7 +52,6 @@ namespace Soomla.Store
         internal static void Load(IStoreAssets assets)
         {
             currencies.Clear(); CurrencyPacks.Clear(); Goods.Clear();
-            if (assets == null) return;
             currencies.AddRange(assets.GetCurrencies());
             CurrencyPacks.AddRange(assets.GetCurrencyPacks());
             Goods.AddRange(assets.GetGoods());

@@ -21,7 +21,6 @@ namespace UnityEngine.Advertisements
         public static bool isInitialized { get; private set; }
         public static string GameId { get; private set; }
         public static readonly List<string> Shown = new List<string>();
-        public static bool IsShowing => pending != null;
 
         public static void Initialize(string gameId, bool testMode) { GameId = gameId; isInitialized = true; }
         public static bool IsReady(string placementId) => isInitialized && pending == null;

@@ -13,12 +13,10 @@ namespace UnityEngine
         public bool enabled { get; set; } = true;
         Material mat;
         public Material material { get => mat ??= new Material(); set => mat = value; }
-        public Material sharedMaterial { get => material; set => material = value; }
         public Material[] materials { get => new[] { material }; set => mat = value.Length > 0 ? value[0] : null; }
         public int sortingOrder { get; set; }
         public string sortingLayerName { get; set; } = "Default";
         public Bounds bounds => new Bounds(transform.position, transform.lossyScale);
-        public bool isVisible => enabled && gameObject.activeInHierarchy;
         internal override void PrepareEngineCopy() { if (mat != null) mat = new Material(mat); }
     }
 
@@ -26,18 +24,14 @@ namespace UnityEngine
     {
         public Sprite sprite { get; set; }
         public Color color { get; set; } = Color.white;
-        public bool flipX { get; set; }
-        public bool flipY { get; set; }
     }
 
     public class MeshRenderer : Renderer { }
-    public class LineRenderer : Renderer { }
 
     public class TextMesh : Component
     {
         public string text { get; set; } = string.Empty;
         public int fontSize { get; set; }
-        public float characterSize { get; set; } = 1f;
         public Color color { get; set; } = Color.white;
     }
 
@@ -51,22 +45,15 @@ namespace UnityEngine
             => new Sprite { texture = texture, rect = rect, pivot = pivot, name = texture?.name ?? string.Empty };
     }
 
-    public class Shader : Object
-    {
-        public static Shader Find(string name) => new Shader { name = name };
-    }
-
     public class Material : Object
     {
         public Material() { }
         public Material(Material source) { color = source.color; renderQueue = source.renderQueue; mainTexture = source.mainTexture; name = source.name; }
-        public Material(Shader shader) { }
         public Color color { get; set; } = Color.white;
         public int renderQueue { get; set; } = 2000;
         public Texture mainTexture { get; set; }
         public Vector2 mainTextureOffset { get; set; }
         public void SetTextureOffset(string propertyName, Vector2 offset) => mainTextureOffset = offset;
-        public void SetColor(string propertyName, Color c) => color = c;
     }
 
     public class Texture : Object
@@ -84,7 +71,6 @@ namespace UnityEngine
         public Texture2D(int width, int height, TextureFormat format, bool mipmap) : this(width, height) => this.format = format;
         public void ReadPixels(Rect source, int destX, int destY) { }
         public void Apply() { }
-        public void SetPixel(int x, int y, Color c) { }
 
         // Reads the size from a PNG header; the pixels themselves are not kept.
         public bool LoadImage(byte[] data)
@@ -139,9 +125,6 @@ namespace UnityEngine
     public class Camera : Behaviour
     {
         public float fieldOfView { get; set; } = 60f;
-        public float orthographicSize { get; set; } = 5f;
-        public bool orthographic { get; set; }
-        public Color backgroundColor { get; set; }
         public static Camera main
         {
             get
@@ -156,7 +139,6 @@ namespace UnityEngine
         // No projection: a screen point stands for itself in world space, and a ray goes from it
         // straight into the scene. The pressed object is reported by the physics queries.
         public Vector3 ScreenToWorldPoint(Vector3 p) => p;
-        public Vector3 WorldToScreenPoint(Vector3 p) => p;
         public Ray ScreenPointToRay(Vector3 p) => new Ray(p, Vector3.forward);
     }
 
@@ -164,7 +146,6 @@ namespace UnityEngine
     {
         public bool enabled { get; set; } = true;
         public bool isTrigger { get; set; }
-        public Rigidbody attachedRigidbody => gameObject.GetComponents<Rigidbody>().Length > 0 ? gameObject.GetComponents<Rigidbody>()[0] : null;
         public Bounds bounds => new Bounds(transform.position, transform.lossyScale);
     }
     public class BoxCollider : Collider
@@ -172,8 +153,6 @@ namespace UnityEngine
         public Vector3 size { get; set; } = Vector3.one;
         public Vector3 center { get; set; }
     }
-    public class SphereCollider : Collider { public float radius { get; set; } = 0.5f; }
-    public class MeshCollider : Collider { }
 
     public class Collider2D : Component
     {
@@ -182,9 +161,8 @@ namespace UnityEngine
         public Vector2 offset { get; set; }
         public Bounds bounds => new Bounds(transform.position, transform.lossyScale);
     }
-    public class BoxCollider2D : Collider2D { public Vector2 size { get; set; } = Vector2.one; }
+    public class BoxCollider2D : Collider2D { public Vector2 size { get; set; } = new Vector2(1, 1); }
     public class CircleCollider2D : Collider2D { public float radius { get; set; } = 0.5f; }
-    public class PolygonCollider2D : Collider2D { }
 
     public enum ForceMode { Force, Impulse, VelocityChange, Acceleration }
     public enum ForceMode2D { Force, Impulse }
@@ -208,7 +186,6 @@ namespace UnityEngine
         public Vector2 velocity { get; set; }
         public float angularVelocity { get; set; }
         public bool isKinematic { get; set; }
-        public float gravityScale { get; set; } = 1f;
         public float mass { get; set; } = 1f;
         public Vector2 force { get; private set; }
         public void AddForce(Vector2 f) => force += f;
@@ -230,11 +207,8 @@ namespace UnityEngine
         public bool loop { get; set; }
         public bool mute { get; set; }
         public float time { get; set; }
-        public bool playOnAwake { get; set; }
         public bool isPlaying => playing && gameObject.activeInHierarchy;
         public void Play() { playing = true; time = 0f; }
-        public void Play(ulong delay) => Play();
-        public void PlayDelayed(float delay) => Play();
         public void PlayOneShot(AudioClip c) => playing = true;
         public void PlayOneShot(AudioClip c, float volumeScale) => playing = true;
         public void Stop() { playing = false; time = 0f; }
@@ -248,8 +222,5 @@ namespace UnityEngine
     public class Animator : Behaviour
     {
         public float speed { get; set; } = 1f;
-        public void Play(string stateName) { }
-        public void SetTrigger(string name) { }
-        public void SetBool(string name, bool value) { }
     }
 }

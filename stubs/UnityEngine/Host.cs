@@ -238,7 +238,7 @@ namespace UnityEngine
                 if (co.done || co.owner.destroyed) continue;
                 object w = co.waitingOn;
                 bool ready = endOfFrame ? w is WaitForEndOfFrame
-                    : w == null || w is WaitForFixedUpdate || (w is float due && Time.time >= due - 1e-5f) || (w is Coroutine inner && inner.done);
+                    : w == null || (w is float due && Time.time >= due - 1e-5f) || (w is Coroutine inner && inner.done);
                 if (ready) Step(co);
             }
         }
@@ -253,7 +253,6 @@ namespace UnityEngine
         internal static void AddInvoke(MonoBehaviour mb, string method, float time, float repeat)
             => invokes.Add(new Invocation { target = mb, method = method, due = Time.time + time, repeat = repeat });
         internal static void CancelInvoke(MonoBehaviour mb, string method) => invokes.RemoveAll(i => i.target == mb && (method == null || i.method == method));
-        internal static bool IsInvoking(MonoBehaviour mb, string method) => invokes.Any(i => i.target == mb && i.method == method);
 
         static void RunTimers()
         {
@@ -307,7 +306,6 @@ namespace UnityEngine
             int frames = Math.Max(1, (int)Math.Ceiling(seconds / FrameStep - 1e-4));
             for (int i = 0; i < frames; i++) Frame();
         }
-        public static void RunFrames(int frames) { for (int i = 0; i < frames; i++) Frame(); }
 
         // ---- scenes ----------------------------------------------------------------------------
         internal static void LoadLevel(int index, bool additive)
@@ -333,8 +331,6 @@ namespace UnityEngine
         // ---- what the host does ----------------------------------------------------------------
         /// <summary>Presses and releases on an object during the next frame.</summary>
         public static void Press(GameObject target) => Input.QueuePress(target, new Vector3(Screen.width / 2f, Screen.height / 2f, 0f));
-        /// <summary>Presses and releases at a screen point during the next frame.</summary>
-        public static void PressAt(Vector3 screenPoint) => Input.QueuePress(null, screenPoint);
         /// <summary>Presses a key during the next frame.</summary>
         public static void PressKey(KeyCode key) => Input.QueueKey(key);
         /// <summary>Types text into the next GUI.TextField drawn.</summary>

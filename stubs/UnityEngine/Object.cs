@@ -17,7 +17,6 @@ namespace UnityEngine
         readonly int id = ++nextId;
 
         public virtual string name { get => objectName; set => objectName = value; }
-        public int GetInstanceID() => id;
         public override string ToString() => name;
         public override int GetHashCode() => id;
         public override bool Equals(object other) => other is Object o ? this == o : other == null && destroyed;
@@ -34,39 +33,23 @@ namespace UnityEngine
             if (t <= 0f) Host.QueueDestroy(obj);
             else Host.Schedule(t, () => Host.QueueDestroy(obj));
         }
-        public static void DestroyImmediate(Object obj) { if (!IsNull(obj)) Host.DestroyNow(obj); }
         public static void DontDestroyOnLoad(Object target)
         {
             GameObject go = target as GameObject ?? (target as Component)?.gameObject;
             if (go) go.transform.root.gameObject.keptOnLoad = true;
         }
 
-        public static T Instantiate<T>(T original) where T : Object => Instantiate(original, null, false);
-        public static T Instantiate<T>(T original, Transform parent) where T : Object => Instantiate(original, parent, false);
-        public static T Instantiate<T>(T original, Transform parent, bool worldPositionStays) where T : Object
-        {
-            GameObject source = original as GameObject ?? (original as Component)?.gameObject;
-            GameObject copy = source.CloneTree(null);
-            if (parent != null) copy.transform.SetParent(parent, worldPositionStays);
-            copy.ActivateTree();
-            return original is Component c ? (T)(Object)copy.GetComponent(c.GetType()) : (T)(Object)copy;
-        }
+        public static T Instantiate<T>(T original) where T : Object => Copy(original, null);
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
-            => Instantiate(original, position, rotation, null);
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, Transform parent) where T : Object
+            => Copy(original, t => { t.position = position; t.rotation = rotation; });
+
+        static T Copy<T>(T original, Action<Transform> place) where T : Object
         {
-            GameObject source = original as GameObject ?? (original as Component)?.gameObject;
-            GameObject copy = source.CloneTree(null);
-            if (parent != null) copy.transform.SetParent(parent, false);
-            copy.transform.position = position;
-            copy.transform.rotation = rotation;
+            GameObject copy = (original as GameObject ?? (original as Component).gameObject).CloneTree(null);
+            place?.Invoke(copy.transform);
             copy.ActivateTree();
             return original is Component c ? (T)(Object)copy.GetComponent(c.GetType()) : (T)(Object)copy;
         }
-
-        public static T FindObjectOfType<T>() where T : Object => (T)FindObjectOfType(typeof(T));
-        public static Object FindObjectOfType(Type type)
-            => Host.AllObjects().Where(g => g.activeInHierarchy).SelectMany(g => g.components).FirstOrDefault(type.IsInstanceOfType);
     }
 
     public sealed class GameObject : Object
@@ -81,7 +64,6 @@ namespace UnityEngine
         public Transform transform { get; private set; }
         public GameObject gameObject => this;
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name) : this(name, true) { }
         public GameObject(string name, params Type[] components) : this(name, true)
         {
@@ -107,13 +89,6 @@ namespace UnityEngine
             activeSelfFlag = value;
             Host.RefreshActivation(this);
         }
-        [Obsolete] public void SetActiveRecursively(bool state)
-        {
-            foreach (Transform t in transform.SelfAndDescendants()) t.gameObject.activeSelfFlag = state;
-            Host.RefreshActivation(this);
-        }
-
-        public bool CompareTag(string t) => tag == t;
 
         public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
         public Component AddComponent(Type type)
@@ -136,10 +111,8 @@ namespace UnityEngine
                 return found;
             return AddComponent(type);
         }
-        public Component GetComponent(string type) => components.FirstOrDefault(c => c.GetType().Name == type && !c.destroyed);
         public T[] GetComponents<T>() => components.Where(c => c is T && !c.destroyed).Cast<T>().ToArray();
         public Component[] GetComponents(Type type) => components.Where(c => type.IsInstanceOfType(c) && !c.destroyed).ToArray();
-        public T GetComponentInChildren<T>() => transform.SelfAndDescendants().Select(t => t.gameObject.components.OfType<T>().FirstOrDefault()).FirstOrDefault(c => c != null);
         public T[] GetComponentsInChildren<T>() => transform.SelfAndDescendants().SelectMany(t => t.gameObject.components.OfType<T>()).ToArray();
 
         public void SendMessage(string methodName) => SendMessage(methodName, null, SendMessageOptions.DontRequireReceiver);
@@ -149,10 +122,6 @@ namespace UnityEngine
         {
             foreach (MonoBehaviour mb in components.OfType<MonoBehaviour>().ToArray())
                 Host.CallByName(mb, methodName, value);
-        }
-        public void BroadcastMessage(string methodName, object value = null)
-        {
-            foreach (Transform t in transform.SelfAndDescendants().ToArray()) t.gameObject.SendMessage(methodName, value);
         }
 
         public static GameObject Find(string name)
@@ -171,8 +140,6 @@ namespace UnityEngine
             }
             return Host.AllObjects().FirstOrDefault(g => g.name == name && g.activeInHierarchy);
         }
-        public static GameObject FindWithTag(string tag) => FindGameObjectWithTag(tag);
-        public static GameObject FindGameObjectWithTag(string tag) => Host.AllObjects().FirstOrDefault(g => g.tag == tag && g.activeInHierarchy);
         public static GameObject[] FindGameObjectsWithTag(string tag) => Host.AllObjects().Where(g => g.tag == tag && g.activeInHierarchy).ToArray();
 
         // Copies this object with its children and components, as Instantiate does: serialized fields
@@ -219,15 +186,10 @@ namespace UnityEngine
         internal virtual void Attach(GameObject go) => owner = go;
         public T GetComponent<T>() => owner.GetComponent<T>();
         public Component GetComponent(Type type) => owner.GetComponent(type);
-        public Component GetComponent(string type) => owner.GetComponent(type);
         public T[] GetComponents<T>() => owner.GetComponents<T>();
         public Component[] GetComponents(Type type) => owner.GetComponents(type);
-        public T GetComponentInChildren<T>() => owner.GetComponentInChildren<T>();
-        public T[] GetComponentsInChildren<T>() => owner.GetComponentsInChildren<T>();
-        public bool CompareTag(string t) => owner.CompareTag(t);
         public void SendMessage(string methodName, object value = null) => owner.SendMessage(methodName, value);
         public void SendMessage(string methodName, object value, SendMessageOptions options) => owner.SendMessage(methodName, value, options);
-        public void BroadcastMessage(string methodName, object value = null) => owner.BroadcastMessage(methodName, value);
 
         // Engine components copy all their values; scripts copy their serialized fields (public or
         // [SerializeField]) onto a fresh instance, as Unity does.
@@ -310,17 +272,12 @@ namespace UnityEngine
             return Host.StartCoroutine(this, (IEnumerator)m.Invoke(this, args), methodName);
         }
         public void StopCoroutine(string methodName) => Host.StopCoroutines(this, c => c.methodName == methodName);
-        public void StopCoroutine(IEnumerator routine) => Host.StopCoroutines(this, c => c.routine == routine);
-        public void StopCoroutine(Coroutine routine) => Host.StopCoroutines(this, c => c == routine);
-        public void StopAllCoroutines() => Host.StopCoroutines(this, c => true);
 
         public void Invoke(string methodName, float time) => Host.AddInvoke(this, methodName, time, -1f);
         public void InvokeRepeating(string methodName, float time, float repeatRate) => Host.AddInvoke(this, methodName, time, repeatRate);
         public void CancelInvoke() => Host.CancelInvoke(this, null);
         public void CancelInvoke(string methodName) => Host.CancelInvoke(this, methodName);
-        public bool IsInvoking(string methodName) => Host.IsInvoking(this, methodName);
         public static void print(object message) => Debug.Log(message);
-        public bool useGUILayout { get; set; } = true;
     }
 
     public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
@@ -331,14 +288,7 @@ namespace UnityEngine
         public WaitForSeconds(float seconds) => this.seconds = seconds;
     }
     public sealed class WaitForEndOfFrame : YieldInstruction { }
-    public sealed class WaitForFixedUpdate : YieldInstruction { }
 
     [AttributeUsage(AttributeTargets.Field)] public sealed class SerializeField : Attribute { }
-    [AttributeUsage(AttributeTargets.Field)] public sealed class HideInInspector : Attribute { }
-    [AttributeUsage(AttributeTargets.Field)] public sealed class RangeAttribute : Attribute { public RangeAttribute(float min, float max) { } }
-    [AttributeUsage(AttributeTargets.Field)] public sealed class TooltipAttribute : Attribute { public TooltipAttribute(string tooltip) { } }
-    [AttributeUsage(AttributeTargets.Field)] public sealed class HeaderAttribute : Attribute { public HeaderAttribute(string header) { } }
     [AttributeUsage(AttributeTargets.Class)] public sealed class AddComponentMenu : Attribute { public AddComponentMenu(string menuName) { } }
-    [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)] public sealed class RequireComponent : Attribute { public RequireComponent(Type t) { } }
-    [AttributeUsage(AttributeTargets.Class)] public sealed class ExecuteInEditMode : Attribute { }
 }

@@ -19,11 +19,8 @@ namespace UnityEngine
         public static float unscaledTime { get; private set; }
         public static float deltaTime { get; private set; }
         public static float unscaledDeltaTime { get; private set; }
-        public static float fixedDeltaTime { get; set; } = 0.02f;
         public static float timeScale { get => scale; set => scale = value; }
         public static int captureFramerate { get; set; }
-        public static int frameCount => Host.FrameCount;
-        public static float realtimeSinceStartup => unscaledTime;
         internal static void Advance(float step)
         {
             unscaledDeltaTime = step;
@@ -34,7 +31,7 @@ namespace UnityEngine
         internal static void Reset() { scale = 1f; time = unscaledTime = deltaTime = unscaledDeltaTime = 0f; captureFramerate = 0; }
     }
 
-    public enum KeyCode { None = 0, Escape = 27, Space = 32, Return = 13, Backspace = 8 }
+    public enum KeyCode { None = 0, Escape = 27 }
 
     public static class Input
     {
@@ -46,12 +43,7 @@ namespace UnityEngine
         internal static GameObject PressedObject => mouseDown ? pressedTarget : null;
 
         public static bool GetMouseButtonDown(int button) => button == 0 && mouseDown;
-        public static bool GetMouseButtonUp(int button) => button == 0 && mouseDown;
-        public static bool GetMouseButton(int button) => button == 0 && mouseDown;
         public static bool GetKeyDown(KeyCode key) => keysDown.Contains(key);
-        public static bool GetKey(KeyCode key) => keysDown.Contains(key);
-        public static bool GetKeyUp(KeyCode key) => keysDown.Contains(key);
-        public static int touchCount => mouseDown ? 1 : 0;
 
         internal static void QueuePress(GameObject target, Vector3 point) { queuedTarget = target; queuedPoint = point; }
         internal static void QueueKey(KeyCode key) => queuedKeys.Add(key);
@@ -88,7 +80,6 @@ namespace UnityEngine
         public static string loadedLevelName { get; internal set; } = string.Empty;
         public static bool isEditor => false;
         public static int targetFrameRate { get; set; } = -1;
-        public static RuntimePlatform platform => RuntimePlatform.Android;
         /// <summary>Every URL the game asked to open, in order.</summary>
         public static readonly List<string> OpenedUrls = new List<string>();
         public static bool HasQuit { get; private set; }
@@ -102,7 +93,6 @@ namespace UnityEngine
         internal static void Reset() { OpenedUrls.Clear(); HasQuit = false; loadedLevel = 0; loadedLevelName = string.Empty; }
     }
 
-    public enum RuntimePlatform { Android, IPhonePlayer, WindowsEditor }
 
     public static class Handheld
     {
@@ -117,15 +107,10 @@ namespace UnityEngine
 
         public static int GetInt(string key) => GetInt(key, 0);
         public static int GetInt(string key, int defaultValue) => values.TryGetValue(key, out object v) && v is int i ? i : defaultValue;
-        public static float GetFloat(string key) => GetFloat(key, 0f);
-        public static float GetFloat(string key, float defaultValue) => values.TryGetValue(key, out object v) && v is float f ? f : defaultValue;
         public static string GetString(string key) => GetString(key, string.Empty);
         public static string GetString(string key, string defaultValue) => values.TryGetValue(key, out object v) && v is string s ? s : defaultValue;
         public static void SetInt(string key, int value) => values[key] = value;
-        public static void SetFloat(string key, float value) => values[key] = value;
         public static void SetString(string key, string value) => values[key] = value ?? string.Empty;
-        public static bool HasKey(string key) => values.ContainsKey(key);
-        public static void DeleteKey(string key) => values.Remove(key);
         public static void DeleteAll() => values.Clear();
 
         // One line per key: type letter, key and value, tab separated, with tabs, newlines and
@@ -136,8 +121,8 @@ namespace UnityEngine
             var sb = new StringBuilder();
             foreach (var kv in values)
             {
-                string type = kv.Value is int ? "i" : kv.Value is float ? "f" : "s";
-                string value = kv.Value is float f ? f.ToString("R", CultureInfo.InvariantCulture) : Convert.ToString(kv.Value, CultureInfo.InvariantCulture);
+                string type = kv.Value is int ? "i" : "s";
+                string value = Convert.ToString(kv.Value, CultureInfo.InvariantCulture);
                 sb.Append(type).Append('\t').Append(Escape(kv.Key)).Append('\t').Append(Escape(value)).Append('\n');
             }
             File.WriteAllText(FilePath, sb.ToString());
@@ -152,8 +137,7 @@ namespace UnityEngine
                 string[] p = line.Split('\t');
                 if (p.Length != 3) continue;
                 string key = Unescape(p[1]), value = Unescape(p[2]);
-                values[key] = p[0] == "i" ? int.Parse(value, CultureInfo.InvariantCulture)
-                    : p[0] == "f" ? float.Parse(value, CultureInfo.InvariantCulture) : (object)value;
+                values[key] = p[0] == "i" ? int.Parse(value, CultureInfo.InvariantCulture) : (object)value;
             }
         }
         internal static void Reset() => values.Clear();
@@ -187,8 +171,6 @@ namespace UnityEngine
             }
         }
         public static void Log(object message) => Write(Convert.ToString(message, CultureInfo.InvariantCulture));
-        public static void Log(object message, Object context) => Log(message);
-        public static void LogWarning(object message) => Write("Warning: " + message);
         public static void LogError(object message) => Write("Error: " + message);
         public static void LogException(Exception e) => Write("Exception: " + e);
     }
@@ -199,7 +181,6 @@ namespace UnityEngine
     {
         internal static string typed;
         public static string TextField(Rect position, string text) => TextField(position, text, int.MaxValue, null);
-        public static string TextField(Rect position, string text, int maxLength) => TextField(position, text, maxLength, null);
         public static string TextField(Rect position, string text, int maxLength, GUIStyle style)
         {
             if (typed == null) return text;
@@ -216,7 +197,6 @@ namespace UnityEngine
         public Vector3 point { get; internal set; }
         public float distance { get; internal set; }
         public Transform transform => collider?.transform;
-        public Rigidbody rigidbody => collider?.attachedRigidbody;
     }
 
     public struct RaycastHit2D
@@ -233,8 +213,6 @@ namespace UnityEngine
         public int value;
         public static implicit operator int(LayerMask m) => m.value;
         public static implicit operator LayerMask(int v) => new LayerMask { value = v };
-        public static int GetMask(params string[] names) => -1;
-        public static int NameToLayer(string name) => 0;
     }
 
     public static class Physics
@@ -250,8 +228,6 @@ namespace UnityEngine
             hitInfo = c == null ? default : new RaycastHit { collider = c, point = c.transform.position, distance = 0f };
             return c != null;
         }
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance) => Raycast(ray.origin, ray.direction, out hitInfo, maxDistance);
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo) => Raycast(ray.origin, ray.direction, out hitInfo, float.PositiveInfinity);
     }
 
     public static class Physics2D
@@ -267,7 +243,5 @@ namespace UnityEngine
             Collider2D c = PressedCollider();
             return c == null ? default : new RaycastHit2D { collider = c, point = c.transform.position, distance = 0f };
         }
-        public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction, float distance) => Raycast(origin, direction, distance, -1);
-        public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction) => Raycast(origin, direction, float.PositiveInfinity, -1);
     }
 }
