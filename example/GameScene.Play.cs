@@ -38,6 +38,7 @@ public static partial class GameScene
         // keeper that catches a dart at the top edge. All start hidden.
         Button(menu, "EndMenu/Butt-Retry");
         Button(menu, "EndMenu/Butt-HOME");
+        Button(menu, "EndMenu/Butt-Boost").AddComponent<ButtBoostEnableController>();
         foreach (string kind in new[] { "WinnMenu-Mode1", "WinnMenu-Mode2", "WinnMenu-Graffiti" })
         {
             Button(menu, "WinMenu/" + kind + "/Butt-GoNext");
@@ -61,5 +62,8 @@ public static partial class GameScene
         Button(bb2, "SkipAttention/Butt-Skip");
         foreach (string page in new[] { "FailMenuBorder", "LastShotRevivePage", "SkipAttention" })
             Child(bb2, page).SetActive(false);
+        // A weekend level's revive page is drawn on the graffiti wall.
+        Button(Root("Room"), "GraffitiWall/Graffiti-LastShotRevivePage/Butt-Revive");
+        Child(Root("Room"), "GraffitiWall/Graffiti-LastShotRevivePage").SetActive(false);
     }
 }

@@ -171,6 +171,7 @@ public class PlayTests : GameTest
         Play(1);
         HitHeadOfDart1();
         CloseTip();
+        Assert.False(Find("Butt-Boost").GetComponent<BoxCollider>().enabled);   // offered from level 6 only
 
         Press("Butt-HOME");
         Run(3f);
@@ -179,6 +180,23 @@ public class PlayTests : GameTest
         Assert.Equal(1, MainObjectController.touchOrderTurn);
         Assert.False(MainObjectController.isGoToHomePage);
         Assert.Null(Find("Block_1"));
+        NoErrors();
+    }
+
+    [Fact]
+    public void BoostAfterALossOnTheNewestLevelFromLevel6GoesBackToItsBoosterPage()
+    {
+        Play(9, () => LevelController.maxLevel = 9);
+        HitHeadOfDart1();
+        CloseTip();
+        Assert.True(Find("Butt-Boost").GetComponent<BoxCollider>().enabled);
+
+        Press("Butt-Boost");
+        Run(3f);
+
+        Assert.Equal(20, MainObjectController.touchOrderTurn);
+        Assert.NotNull(Find("BoosterMenu"));
+        Assert.Equal(9, MainObjectController.selectedLevel);
         NoErrors();
     }
 

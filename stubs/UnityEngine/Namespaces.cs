@@ -1,5 +1,5 @@
-// Stand-in for Unity's UI and SceneManagement modules: the game names these namespaces in `using`
-// lines and calls nothing in them.
+// Stand-in for Unity's UI and SceneManagement modules (the game names these namespaces in `using`
+// lines and calls nothing in them), and for UnityException, which the store code catches.
 namespace UnityEngine.UI { }
 namespace UnityEngine.SceneManagement { }
 
