@@ -190,7 +190,7 @@ public static partial class GameScene
         lc.EmptyObjectPrefab = Prefab("Empty");
         lc.fingerPrintPrefab = Prefab("FingerPrint");
         lc.pixelPrefab = Prefab("Pixel");
-        lc.audioPrefab = Prefab("Audio", typeof(AudioSource));
+        lc.audioPrefab = Prefab("Audio", typeof(AudioSource), typeof(AudioPrefabController));
     }
 
     // A dart: its head ("Pare") and its body ("Pin") with the tip ("TipPin") below it, each with a
