@@ -41,6 +41,26 @@ public abstract class GameTest : IDisposable
         Run(1f);
     }
 
+    /// <summary>
+    /// A later launch: after a first launch, `stored` holds what earlier play stored (as the game
+    /// stores it: ints and texts); this launch goes through the start page to the main menu.
+    /// </summary>
+    protected void LaunchReturning(params (string key, object value)[] stored)
+    {
+        Launch();
+        Run(1f);
+        foreach (var (key, value) in stored)
+        {
+            if (value is int i) PlayerPrefs.SetInt(key, i);
+            else PlayerPrefs.SetString(key, (string)value);
+        }
+        Host.ApplicationQuit();
+        Launch();
+        Run(3f);
+        Press("Butt-Start");
+        Run(2f);
+    }
+
     /// <summary>From a first launch: the start page's Butt-Start, then the tip that leads to level 1's booster page.</summary>
     protected void LaunchToBoosterPageOfLevel1()
     {

@@ -6,23 +6,10 @@ using Xunit;
 
 public class MenuTests : GameTest
 {
-    // A later launch of a player who reached maxLevel with these coins: the first launch stores its
-    // starting values, then the progress is kept as the game stores it on winning and earning, with
-    // the start tips (12, 07) and the level-choice tips (08, 09) already seen. Ends on the calendar.
-    void LaunchWithProgress(int maxLevel, int coins, params (string key, int value)[] played)
-    {
-        Launch();
-        Run(1f);
-        PlayerPrefs.SetInt("maxLevel", maxLevel);
-        PlayerPrefs.SetInt("totalCoin", coins);
-        foreach (string tip in new[] { "FTF07", "FTF08", "FTF09", "FTF12" }) PlayerPrefs.SetInt(tip, 1);
-        foreach (var (key, value) in played) PlayerPrefs.SetInt(key, value);
-        Host.ApplicationQuit();
-        Launch();
-        Run(3f);
-        Press("Butt-Start");
-        Run(2f);
-    }
+    // A later launch of a player who reached maxLevel with these coins and has seen the start tips
+    // (12, 07) and the level-choice tips (08, 09); ends on the calendar.
+    void LaunchWithProgress(int maxLevel, int coins, params (string key, object value)[] played)
+        => LaunchReturning(new (string, object)[] { ("maxLevel", maxLevel), ("totalCoin", coins), ("FTF07", 1), ("FTF08", 1), ("FTF09", 1), ("FTF12", 1) }.Concat(played).ToArray());
 
     static string[] Days(string calendar) => GameObject.Find(calendar).transform.Find("txtSSS").Cast<Transform>().Select(t => t.name).ToArray();
     static string[] Levels(string prefix, int first, int count) => Enumerable.Range(first, count).Select(n => prefix + n).ToArray();

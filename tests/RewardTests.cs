@@ -8,23 +8,10 @@ public class RewardTests : GameTest
 {
     const string StorePage = "https://play.google.com/store/apps/details?id=com.LorsaVan.Dart69";
 
-    // A returning player, up to the calendar: earlier sessions stored these values (as the game
-    // stores them) before this launch reads them. The start tips 12 and 07 were seen; the last spin
-    // was at lastSpin, kept in RoulleteShowTime as DateTime.ToBinary text, as the game keeps it.
-    void LaunchReturning(DateTime lastSpin, params (string key, int value)[] prefs)
-    {
-        Application.persistentDataPath = DataPath;
-        PlayerPrefs.DeleteAll();
-        foreach (var (key, value) in new[] { ("IsFirstView", 1), ("totalCoin", 70), ("maxLevel", 5), ("FTF12", 1), ("FTF07", 1) })
-            PlayerPrefs.SetInt(key, value);
-        foreach (var (key, value) in prefs) PlayerPrefs.SetInt(key, value);
-        PlayerPrefs.SetString("RoulleteShowTime", lastSpin.ToBinary().ToString());
-        PlayerPrefs.Save();
-        Launch();
-        Run(3f);
-        Press("Butt-Start");
-        Run(2f);
-    }
+    // A returning player, up to the calendar, who has seen the start tips 12 and 07 and last spun the
+    // wheel at lastSpin (kept in RoulleteShowTime as DateTime.ToBinary text, as the game keeps it).
+    void LaunchReturning(DateTime lastSpin, params (string key, object value)[] prefs)
+        => LaunchReturning(new (string, object)[] { ("maxLevel", 5), ("FTF12", 1), ("FTF07", 1), ("RoulleteShowTime", lastSpin.ToBinary().ToString()) }.Concat(prefs).ToArray());
 
     // Level 17, the newest, played from the calendar with every dart stuck in its block: after the
     // win its menu takes input (turn 33).

@@ -5,20 +5,9 @@ using Xunit;
 
 public class TipTests : GameTest
 {
-    // A later launch of a player who reached maxLevel and saw the given tips (as the game stores
-    // them), through the start page to the main menu.
+    // A later launch of a player who reached maxLevel and saw the given tips, to the main menu.
     void LaunchOnMainMenu(int maxLevel, params string[] seenTips)
-    {
-        Launch();
-        Run(1f);
-        PlayerPrefs.SetInt("maxLevel", maxLevel);
-        foreach (string tip in seenTips) PlayerPrefs.SetInt(tip, 1);
-        Host.ApplicationQuit();
-        Launch();
-        Run(3f);
-        Press("Butt-Start");
-        Run(2f);
-    }
+        => LaunchReturning(seenTips.Select(t => (t, (object)1)).Append(("maxLevel", maxLevel)).ToArray());
 
     // The number of the first-time tip on screen, if any.
     static string Tip() => Host.AllObjects().Select(g => g.GetComponent<FTFcontroller>()).SingleOrDefault(t => t != null)?.currentFTFCallNumber;
