@@ -27,15 +27,14 @@ namespace UnityEngine
 
         class Invocation { public MonoBehaviour target; public string method; public float due; public float repeat; }
 
-        public static int FrameCount { get; private set; }
-        public static bool InFrame { get; private set; }
+        static int frameCount;
 
         /// <summary>Forgets every object, timer and scene: a new launch of the player.</summary>
         public static void Reset()
         {
             roots.Clear(); coroutines.Clear(); invokes.Clear(); destroyQueue.Clear(); startQueue.Clear();
             scenes.Clear(); sceneLoads.Clear(); timers.Clear(); Errors.Clear();
-            FrameCount = 0; InFrame = false;
+            frameCount = 0;
             Time.Reset(); Input.Reset(); PlayerPrefs.Reset(); Application.Reset(); GUI.Reset(); Screen.Reset();
             AndroidJavaObject.Calls.Clear(); Handheld.Vibrations = 0; Social.Progress.Clear(); Debug.Lines.Clear();
         }
@@ -62,7 +61,6 @@ namespace UnityEngine
             return go;
         }
 
-        internal static void Register(GameObject go) => roots.Add(go);
         internal static void AddRoot(GameObject go) { if (!roots.Contains(go)) roots.Add(go); }
         internal static void RemoveRoot(GameObject go) => roots.Remove(go);
         internal static IEnumerable<GameObject> Roots() => roots.ToList();
@@ -120,7 +118,7 @@ namespace UnityEngine
                 foreach (Transform t in go.transform.SelfAndDescendants().Reverse().ToList())
                     foreach (Component c in t.gameObject.components.ToList()) EndComponent(c);
                 foreach (Transform t in go.transform.SelfAndDescendants().ToList()) t.gameObject.destroyed = true;
-                go.transform.DetachForDestroy();
+                go.transform.Detach();
             }
             else if (obj is Component c && !(c is Transform))
             {
@@ -273,31 +271,27 @@ namespace UnityEngine
         /// <summary>Runs one frame of the player loop.</summary>
         public static void Frame()
         {
-            InFrame = true;
-            try
+            Time.Advance(frameCount == 0 ? 0f : FrameStep);
+            Input.BeginFrame();
+            foreach (MonoBehaviour mb in startQueue.ToList())
             {
-                Time.Advance(FrameCount == 0 ? 0f : FrameStep);
-                Input.BeginFrame();
-                foreach (MonoBehaviour mb in startQueue.ToList())
-                {
-                    startQueue.Remove(mb);
-                    if (mb.destroyed || mb.started || !mb.isActiveAndEnabled) { if (!mb.destroyed && !mb.started) startQueue.Add(mb); continue; }
-                    mb.started = true;
-                    Call(mb, "Start");
-                }
-                foreach (MonoBehaviour mb in LiveScripts().ToList()) if (mb.started && mb.isActiveAndEnabled) Call(mb, "Update");
-                RunTimers();
-                ResumeCoroutines(false);
-                foreach (MonoBehaviour mb in LiveScripts().ToList()) if (mb.started && mb.isActiveAndEnabled) Call(mb, "LateUpdate");
-                FlushDestroyed();
-                foreach (MonoBehaviour mb in LiveScripts().ToList()) if (mb.isActiveAndEnabled) Call(mb, "OnGUI");
-                ResumeCoroutines(true);
-                FlushDestroyed();
-                Input.EndFrame();
-                foreach (Action load in sceneLoads.ToList()) { sceneLoads.Remove(load); load(); }
-                FrameCount++;
+                // One disabled or inactive now is queued again by Activate when it comes back.
+                startQueue.Remove(mb);
+                if (mb.destroyed || mb.started || !mb.isActiveAndEnabled) continue;
+                mb.started = true;
+                Call(mb, "Start");
             }
-            finally { InFrame = false; }
+            foreach (MonoBehaviour mb in LiveScripts().ToList()) if (mb.started && mb.isActiveAndEnabled) Call(mb, "Update");
+            RunTimers();
+            ResumeCoroutines(false);
+            foreach (MonoBehaviour mb in LiveScripts().ToList()) if (mb.started && mb.isActiveAndEnabled) Call(mb, "LateUpdate");
+            FlushDestroyed();
+            foreach (MonoBehaviour mb in LiveScripts().ToList()) if (mb.isActiveAndEnabled) Call(mb, "OnGUI");
+            ResumeCoroutines(true);
+            FlushDestroyed();
+            Input.EndFrame();
+            foreach (Action load in sceneLoads.ToList()) { sceneLoads.Remove(load); load(); }
+            frameCount++;
         }
 
         /// <summary>Runs frames for the given simulated seconds (unscaled frame steps).</summary>

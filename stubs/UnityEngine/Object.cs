@@ -45,7 +45,7 @@ namespace UnityEngine
 
         static T Copy<T>(T original, Action<Transform> place) where T : Object
         {
-            GameObject copy = (original as GameObject ?? (original as Component).gameObject).CloneTree(null);
+            GameObject copy = (original as GameObject ?? (original as Component).gameObject).CloneTree();
             place?.Invoke(copy.transform);
             copy.ActivateTree();
             return original is Component c ? (T)(Object)copy.GetComponent(c.GetType()) : (T)(Object)copy;
@@ -75,7 +75,7 @@ namespace UnityEngine
             transform = new Transform();
             transform.Attach(this);
             components.Add(transform);
-            Host.Register(this);
+            Host.AddRoot(this);
             wasActive = true;
         }
 
@@ -144,16 +144,16 @@ namespace UnityEngine
 
         // Copies this object with its children and components, as Instantiate does: serialized fields
         // are copied, and references into the copied tree point at the copies.
-        internal GameObject CloneTree(Transform parent)
+        internal GameObject CloneTree()
         {
             var map = new Dictionary<Object, Object>();
-            GameObject copy = CloneShallow(parent, map, true);
+            GameObject copy = CloneShallow(null, map);
             foreach (Component c in map.Values.OfType<Component>().ToList()) c.RemapReferences(map);
             return copy;
         }
-        GameObject CloneShallow(Transform parent, Dictionary<Object, Object> map, bool top)
+        GameObject CloneShallow(Transform parent, Dictionary<Object, Object> map)
         {
-            var copy = new GameObject(top ? name + "(Clone)" : name) { tag = tag, layer = layer, activeSelfFlag = activeSelfFlag, wasActive = false };
+            var copy = new GameObject(parent == null ? name + "(Clone)" : name) { tag = tag, layer = layer, activeSelfFlag = activeSelfFlag, wasActive = false };
             map[this] = copy;
             map[transform] = copy.transform;
             copy.transform.CopyLocalFrom(transform);
@@ -165,7 +165,7 @@ namespace UnityEngine
                 copy.components.Add(cc);
                 map[c] = cc;
             }
-            foreach (Transform child in transform.children.ToList()) child.gameObject.CloneShallow(copy.transform, map, false);
+            foreach (Transform child in transform.children.ToList()) child.gameObject.CloneShallow(copy.transform, map);
             return copy;
         }
         internal void ActivateTree()

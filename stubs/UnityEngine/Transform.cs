@@ -28,8 +28,7 @@ namespace UnityEngine
         {
             if (p == parentTransform) return;
             Vector3 wp = position; Quaternion wr = rotation; Vector3 ws = lossyScale;
-            if (parentTransform != null) parentTransform.children.Remove(this);
-            else Host.RemoveRoot(gameObject);
+            Detach();
             parentTransform = p;
             if (p != null) p.children.Add(this);
             else Host.AddRoot(gameObject);
@@ -42,7 +41,7 @@ namespace UnityEngine
             Host.RefreshActivation(gameObject);
         }
         static float Div(float a, float b) => b == 0f ? 0f : a / b;
-        internal void DetachForDestroy()
+        internal void Detach()
         {
             if (parentTransform != null) parentTransform.children.Remove(this);
             else Host.RemoveRoot(gameObject);
