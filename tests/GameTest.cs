@@ -34,6 +34,37 @@ public abstract class GameTest : IDisposable
 
     protected static void NoErrors() => Assert.Empty(Host.Errors);
 
+    // The colliders that physics reports in contact: a dart's part, a block, the top edge.
+    protected static Collider2D Part(string pin, string path) => GameObject.Find(pin).transform.Find(path).GetComponent<BoxCollider2D>();
+    protected static Collider2D Block(int n) => GameObject.Find("Block_" + n).GetComponent<BoxCollider2D>();
+
+    /// <summary>A tap shoots dart i; physics reports its tip entering a block.</summary>
+    protected static void Shoot(int i, int block = 1)
+    {
+        Press("Touch1");
+        Host.Contact(Part("Pin_" + i, "Bar_Item/Tip"), Block(block));
+        Run(0.5f);
+    }
+
+    /// <summary>A tap shoots dart i past every block: its head meets the top edge.</summary>
+    protected static void Miss(int i)
+    {
+        Press("Touch1");
+        Host.Contact(Part("Pin_" + i, "Square_Item"), GameObject.Find("TopEdge").GetComponent<BoxCollider2D>(), true);
+        Run(1f);
+    }
+
+    /// <summary>Dart 2 sticks beside dart 1 and its head touches dart 1's head while it still checks touches.</summary>
+    protected static void HitHeadOfDart1()
+    {
+        Shoot(1);
+        Press("Touch1");
+        Host.Contact(Part("Pin_2", "Bar_Item/Tip"), Block(1));
+        Run(0.1f);
+        Host.Contact(Part("Pin_2", "Square_Item"), Part("Pin_1", "Square_Item"), true);
+        Run(1f);
+    }
+
     /// <summary>Closes the first-time tip on screen with its OK button.</summary>
     protected static void CloseTip()
     {

@@ -21,28 +21,6 @@ public class PlayTests : GameTest
     }
 
     static GameObject Find(string name) => GameObject.Find(name);
-    static Collider2D Part(string pin, string path) => Find(pin).transform.Find(path).GetComponent<BoxCollider2D>();
-    static Collider2D Block(int n) => Find("Block_" + n).GetComponent<BoxCollider2D>();
-
-    // A tap shoots dart i; physics reports its tip entering a block.
-    static void Shoot(int i, int block = 1)
-    {
-        Press("Touch1");
-        Host.Contact(Part("Pin_" + i, "Bar_Item/Tip"), Block(block));
-        Run(0.5f);
-    }
-
-    // Dart 2 sticks beside dart 1 and its head touches dart 1's head while it still checks touches.
-    static void HitHeadOfDart1()
-    {
-        Shoot(1);
-        Press("Touch1");
-        Host.Contact(Part("Pin_2", "Bar_Item/Tip"), Block(1));
-        Run(0.1f);
-        Host.Contact(Part("Pin_2", "Square_Item"), Part("Pin_1", "Square_Item"), true);
-        Run(1f);
-    }
-
     static void WinLevel1()
     {
         for (int i = 1; i <= 5; i++) Shoot(i);
@@ -234,11 +212,9 @@ public class PlayTests : GameTest
         Assert.NotNull(Find("Butt-Retry"));
 
         Press("Butt-Retry");
-        Press("Touch1");
-        Host.Contact(Part("Pin_1", "Square_Item"), Find("TopEdge").GetComponent<BoxCollider2D>(), true);
+        Miss(1);
         Assert.False(LevelController.isPlayTime);
         Assert.True(LevelController.hasColidedToTopEdge);
-        Run(1f);
         Assert.NotNull(Find("FailMenuBorder"));
         Assert.NotNull(Find("Butt-Retry"));
         NoErrors();
@@ -270,9 +246,7 @@ public class PlayTests : GameTest
             PlayerPrefs.SetInt("FTF03-2", 1);
         });
         for (int i = 1; i <= 4; i++) Shoot(i);
-        Press("Touch1");
-        Host.Contact(Part("Pin_5", "Square_Item"), Find("TopEdge").GetComponent<BoxCollider2D>(), true);
-        Run(1f);
+        Miss(5);
 
         Press("Butt-Revive");
 
@@ -285,9 +259,7 @@ public class PlayTests : GameTest
 
         // The second revive costs 30, more than the player has left: no revive button, the buy offer.
         MainObjectController.totalCoin = 10;
-        Press("Touch1");
-        Host.Contact(Part("Pin_5", "Square_Item"), Find("TopEdge").GetComponent<BoxCollider2D>(), true);
-        Run(1f);
+        Miss(5);
         Assert.Null(Find("Butt-Revive"));
         Assert.True(Find("LastShotRevivePage").transform.Find("Select-Disable").gameObject.activeSelf);
         Assert.Equal(10, MainObjectController.totalCoin);

@@ -22,12 +22,7 @@ public class RewardTests : GameTest
         Run(2f);
         Press("Butt-Play1");
         Run(6f);
-        for (int i = 1; i <= LevelController.numOfPins; i++)
-        {
-            Press("Touch1");
-            Host.Contact(GameObject.Find("Pin_" + i).transform.Find("Bar_Item/Tip").GetComponent<BoxCollider2D>(), GameObject.Find("Block_1").GetComponent<BoxCollider2D>());
-            Run(0.5f);
-        }
+        for (int i = 1; i <= LevelController.numOfPins; i++) Shoot(i);
         Run(6f);
         Assert.Equal(33, MainObjectController.touchOrderTurn);
     }

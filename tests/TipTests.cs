@@ -67,23 +67,16 @@ public class TipTests : GameTest
 
         // A dart past every block: the graffiti fail page; after a retry, once the last video offer
         // is 10 minutes old, the graffiti video offer.
-        MissWithDart1();
+        Miss(1);
         Assert.NotNull(GameObject.Find("FailMenuGraffiti"));
         Assert.Null(GameObject.Find("FailMenu"));
         Press("Butt-Retry");
         Run(3f);
         PlayerPrefs.SetString("LastShow", System.DateTime.Now.AddMinutes(-10).ToBinary().ToString());
-        MissWithDart1();
+        Miss(1);
         Assert.NotNull(GameObject.Find("Graffiti-AdMenu"));
         Assert.Null(GameObject.Find("AdMenu"));
         NoErrors();
-    }
-
-    static void MissWithDart1()
-    {
-        Press("Touch1");
-        Host.Contact(GameObject.Find("Pin_1").transform.Find("Square_Item").GetComponent<BoxCollider2D>(), GameObject.Find("TopEdge").GetComponent<BoxCollider2D>(), true);
-        Run(1f);
     }
 
     [Fact]
