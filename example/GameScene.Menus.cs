@@ -12,7 +12,8 @@ public static partial class GameScene
         Button(menu, "FirstMenu/Butt-More");
 
         // The page that shows other months.
-        Child(menu, "FirstMenu/CalendarPage/MonthSelect2");
+        Button(menu, "FirstMenu/CalendarPage/MonthSelect2/Level_Next2");
+        Button(menu, "FirstMenu/CalendarPage/MonthSelect2/Level_Previous2");
         Child(menu, "FirstMenu/CalendarPage/LevelMonthSprite2");
         Button(menu, "FirstMenu/CalendarPage/Butt-CalendarOut");
 
@@ -30,11 +31,13 @@ public static partial class GameScene
         Child(bb2, "InformationPage/InfoText2");
         Button(bb2, "InformationPage/Butt-Back-Information");
 
-        // Shop: boosters that switch on and off once bought.
+        // Shop: boosters that switch on and off once bought, and the back button (which Escape also
+        // looks for to close the shop).
         Child(bb2, "ShopPage", typeof(SettingsController));
         Button(bb2, "ShopPage/Laser-Text/Switch-Laser");
         Button(bb2, "ShopPage/Laser-Text/Buy-Laser");
-        Child(bb2, "ShopPage/ExtraLife-Text");
+        Button(bb2, "ShopPage/ExtraLife-Text/Switch-ExtraLife");
+        Button(bb2, "ShopPage/Butt-Back-Shop");
         Child(bb2, "ShopPage/400-text");
         Child(bb2, "ShopPage/1000-text");
 

@@ -59,11 +59,26 @@ public static partial class GameScene
         BGStikersController sticker = Child(bb2, "FailMenuBorder/BG-Stikersss", typeof(BGStikersController)).GetComponent<BGStikersController>();
         sticker.Stickers1Pos = new Vector2[17];
         Button(bb2, "LastShotRevivePage/Butt-Revive");
-        Button(bb2, "SkipAttention/Butt-Skip");
         foreach (string page in new[] { "FailMenuBorder", "LastShotRevivePage", "SkipAttention" })
             Child(bb2, page).SetActive(false);
-        // A weekend level's revive page is drawn on the graffiti wall.
-        Button(Root("Room"), "GraffitiWall/Graffiti-LastShotRevivePage/Butt-Revive");
-        Child(Root("Room"), "GraffitiWall/Graffiti-LastShotRevivePage").SetActive(false);
+        // A weekend level's revive page is drawn on the graffiti wall. Both revive pages hold the
+        // coin packs that IAP sells when coins fall short of the price.
+        GameObject wall = Child(Root("Room"), "GraffitiWall");
+        Button(wall, "Graffiti-LastShotRevivePage/Butt-Revive");
+        Child(wall, "Graffiti-LastShotRevivePage").SetActive(false);
+        foreach (GameObject page in new[] { Child(bb2, "LastShotRevivePage"), Child(wall, "Graffiti-LastShotRevivePage") })
+            foreach (string coins in new[] { "BuyTextSSS/Butt-Buy-Coin1", "BuyTextSSS/Butt-Buy-Coin2" })
+                Button(page, coins);
+
+        // The offers after a loss on the newest level, on BB2 and on the wall: each with the button
+        // of its offer (the wall's skip offer has none) and Butt-Retry to decline it.
+        foreach (var (page, offer) in new[] { ("ExtraLifeAttention", "Buy-ExtraLife"), ("ThunderAttention", "Butt-Boost"), ("SkipAttention", "Butt-Skip") })
+        {
+            Button(bb2, page + "/" + offer);
+            Button(bb2, page + "/Butt-Retry");
+            if (offer != "Butt-Skip") Button(wall, "Graffiti-" + page + "/" + offer);
+            Button(wall, "Graffiti-" + page + "/Butt-Retry");
+            Child(wall, "Graffiti-" + page).SetActive(false);
+        }
     }
 }

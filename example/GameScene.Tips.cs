@@ -21,8 +21,6 @@ public static partial class GameScene
         // The exit dialog that Escape drops on the main menu, with the main camera at its menu place
         // (changeCameraView's view 0); ExitController names the copy.
         Root("Main Camera").transform.position = new Vector3(-7.65f, 0f, -8.4f);
-        // Escape closes an open panel instead, found by its back button sitting in the panel.
-        Child(bb2, "ShopPage/Butt-Back-Shop");
         GameObject exit = Prefab("ExitPrefab", typeof(ExitController));
         Button(exit, "Butt-Exit-Yes");
         Button(exit, "Butt-Exit-No");

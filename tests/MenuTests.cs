@@ -51,7 +51,7 @@ public class MenuTests : GameTest
         Run(1f);
         Assert.Equal(5, MainObjectController.touchOrderTurn);
         Assert.Equal(Levels("txt_level_", 1, 31), Days("Calendar2"));
-        Press("Butt-CalendarOut");
+        Press("Level_Next2");
         Assert.Equal(2, MainObjectController.currentMonth);
         NoErrors();
     }

@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Reflection;
 using GooglePlayGames;
+using Soomla.Store;
 using UnityEngine;
 using Xunit;
 
@@ -179,6 +180,36 @@ public class PlayTests : GameTest
     }
 
     [Fact]
+    public void OffersTakeTheEndMenusPlaceOnThe20thAnd40thTriesOfTheNewestLevel()
+    {
+        Play(12, () => { LevelController.maxLevel = 12; PlayerPrefs.SetInt("maxLevel", 12); PlayerPrefs.SetInt("numOfPlays12", 19); });
+        HitHeadOfDart1();
+        CloseTip();
+        Assert.Null(Find("EndMenu"));
+
+        // Extra life bought from the offer: the level is tried again with it on.
+        Press("Buy-ExtraLife");
+        StoreInventory.ReportPaidForTest("extralife_non");
+        Run(2f);
+        Assert.True(MainObjectController.isExtraLifeOn);
+        Assert.Equal(21, PlayerPrefs.GetInt("numOfPlays12"));
+        Assert.True(LevelController.isPlayTime);
+
+        // The 40th try, lost past its extra life: the boost offer leads to the booster page.
+        PlayerPrefs.SetInt("numOfPlays12", 40);
+        HitHeadOfDart1();
+        Miss(2);
+        Run(0.5f);
+        CloseTip();
+        Assert.Null(Find("EndMenu"));
+        Press("Butt-Boost");
+        Run(3f);
+        Assert.Equal(20, MainObjectController.touchOrderTurn);
+        Assert.NotNull(Find("BoosterMenu"));
+        NoErrors();
+    }
+
+    [Fact]
     public void SkipOfferedAfterManyEasyTriesUnlocksTheNextLevelAndDropsTheRewards()
     {
         Play(1, () =>
@@ -263,6 +294,7 @@ public class PlayTests : GameTest
         Assert.Null(Find("Butt-Revive"));
         Assert.True(Find("LastShotRevivePage").transform.Find("Select-Disable").gameObject.activeSelf);
         Assert.Equal(10, MainObjectController.totalCoin);
+        Press("Butt-Buy-Coin1");
         NoErrors();
     }
 

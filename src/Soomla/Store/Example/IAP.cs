@@ -518,22 +518,23 @@ namespace Soomla.Store.Example
 
 				string objectString = string.Empty;
 				objectString = "ExtraLife-Text";
-				// GameObject.Find returns null for absent or inactive objects, so each of these
-				// labels must be active in the scene.
-				if (GameObject.Find (objectString).transform.Find("RemoveAd-Text 1")) {
-					GameObject.Find (objectString).transform.Find ("RemoveAd-Text 1").gameObject.SetActive (false);
+				// The labels sit on the shop page, which is hidden when the purchase comes from
+				// another page, so they are found through it.
+				Transform shop = GameObject.Find ("BB2").transform.Find ("ShopPage");
+				if (shop.Find (objectString).transform.Find("RemoveAd-Text 1")) {
+					shop.Find (objectString).transform.Find ("RemoveAd-Text 1").gameObject.SetActive (false);
 				}
 				objectString = "Laser-Text";
-				if (GameObject.Find (objectString).transform.Find("RemoveAd-Text 1")) {
-					GameObject.Find (objectString).transform.Find ("RemoveAd-Text 1").gameObject.SetActive (false);
+				if (shop.Find (objectString).transform.Find("RemoveAd-Text 1")) {
+					shop.Find (objectString).transform.Find ("RemoveAd-Text 1").gameObject.SetActive (false);
 				}
 				objectString = "400-text";
-				if (GameObject.Find (objectString).transform.Find("RemoveAd-Text 1")) {
-					GameObject.Find (objectString).transform.Find ("RemoveAd-Text 1").gameObject.SetActive (false);
+				if (shop.Find (objectString).transform.Find("RemoveAd-Text 1")) {
+					shop.Find (objectString).transform.Find ("RemoveAd-Text 1").gameObject.SetActive (false);
 				}
 				objectString = "1000-text";
-				if (GameObject.Find (objectString).transform.Find("RemoveAd-Text 1")) {
-					GameObject.Find (objectString).transform.Find ("RemoveAd-Text 1").gameObject.SetActive (false);
+				if (shop.Find (objectString).transform.Find("RemoveAd-Text 1")) {
+					shop.Find (objectString).transform.Find ("RemoveAd-Text 1").gameObject.SetActive (false);
 				}
 			}
 		}
