@@ -54,13 +54,11 @@ public static partial class GameScene
         foreach (string page in new[] { "EndMenu", "WinMenu", "FailMenu", "FailMenuGraffiti", "AdMenu", "Graffiti-AdMenu", "PinKeeperPoint" })
             Child(menu, page).SetActive(false);
 
-        // BB2's pages: the fail border with its sticker, the last-shot revive page (its button, or
-        // the buy offer when coins fall short) and the skip offer, hidden until one drops down.
+        // BB2's pages (hidden, like all of BB2's, until one drops down): the fail border with its
+        // sticker, and the last-shot revive page with its button, or the buy offer when coins fall short.
         BGStikersController sticker = Child(bb2, "FailMenuBorder/BG-Stikersss", typeof(BGStikersController)).GetComponent<BGStikersController>();
         sticker.Stickers1Pos = new Vector2[17];
         Button(bb2, "LastShotRevivePage/Butt-Revive");
-        foreach (string page in new[] { "FailMenuBorder", "LastShotRevivePage", "SkipAttention" })
-            Child(bb2, page).SetActive(false);
         // A weekend level's revive page is drawn on the graffiti wall. Both revive pages hold the
         // coin packs that IAP sells when coins fall short of the price.
         GameObject wall = Child(Root("Room"), "GraffitiWall");
