@@ -69,12 +69,12 @@ public static partial class GameScene
                 Button(page, coins);
 
         // The offers after a loss on the newest level, on BB2 and on the wall: each with the button
-        // of its offer (the wall's skip offer has none) and Butt-Retry to decline it.
+        // of its offer and Butt-Retry to decline it.
         foreach (var (page, offer) in new[] { ("ExtraLifeAttention", "Buy-ExtraLife"), ("ThunderAttention", "Butt-Boost"), ("SkipAttention", "Butt-Skip") })
         {
             Button(bb2, page + "/" + offer);
             Button(bb2, page + "/Butt-Retry");
-            if (offer != "Butt-Skip") Button(wall, "Graffiti-" + page + "/" + offer);
+            Button(wall, "Graffiti-" + page + "/" + offer);
             Button(wall, "Graffiti-" + page + "/Butt-Retry");
             Child(wall, "Graffiti-" + page).SetActive(false);
         }
