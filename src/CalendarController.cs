@@ -96,6 +96,7 @@ public class CalendarController : MonoBehaviour {
 
 		// The last designed month draws no days and shows the ComingSoon sprite.
 		if(thisMonth != MainObjectController.totalDesignedMonth){
+			transform.Find("ComingSoon").GetComponent<SpriteRenderer>().enabled = false;
 
 			// Every level is checked and only those whose date is in thisMonth are kept; for
 			// example level 32 is 1 February.
