@@ -25,9 +25,9 @@ public class GameCenter : MonoBehaviour
     void Start()
     {
 
-        // Start overwrites inspector values for both fields.
-        leaderboardName = "Dart69";
-        leaderboardID = "YOUR_LEADERBOARD_ID";
+        // Start fills in defaults only for fields left empty in the inspector.
+        if (string.IsNullOrEmpty(leaderboardName)) leaderboardName = "Dart69";
+        if (string.IsNullOrEmpty(leaderboardID)) leaderboardID = "YOUR_LEADERBOARD_ID";
 
     }
 
