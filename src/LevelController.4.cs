@@ -118,6 +118,7 @@ public partial class LevelController : MonoBehaviour {
 							//NotEnoughCoin
 						}
 					}else{
+						bool tempWasCharged = isEasyfiedLevel;
 						isEasyfiedLevel = false;
 						
 						tempGameObject1.GetComponent<SpriteRenderer>().enabled = true;
@@ -125,11 +126,14 @@ public partial class LevelController : MonoBehaviour {
 
 						tempGameObject1.transform.Find("SimplifyCoinValue").gameObject.SetActive(true);
 						
-						// Turning the boost off adds simplifyCoinValue back and saves the new
-						// balance.
-						MainObjectController.totalCoin += simplifyCoinValue;
-						PlayerPrefs.SetInt("totalCoin" , MainObjectController.totalCoin);
-						GameObject.Find("TotalCoin").GetComponent<totalCoinController>().updateValue();
+						// Turning the boost off adds simplifyCoinValue back, only when it was
+						// charged, and saves the new balance.
+						if(tempWasCharged)
+						{
+							MainObjectController.totalCoin += simplifyCoinValue;
+							PlayerPrefs.SetInt("totalCoin" , MainObjectController.totalCoin);
+							GameObject.Find("TotalCoin").GetComponent<totalCoinController>().updateValue();
+						}
 					}
 				}else if(tempHittedCollider.transform.name == "Butt-Back-Booster" && MainObjectController.touchOrderTurn == 20)
 				{
