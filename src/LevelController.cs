@@ -531,9 +531,8 @@ public partial class LevelController : MonoBehaviour
         }
 
         // Children are collected first and destroyed afterwards, and null slots are skipped. The
-        // index keeps counting across all three groups, so together they must fit in 30 entries.
-        Transform[] Tchild1 = new Transform[30];
-        int j0 = 0;
+        // list keeps growing across all three groups, so any number of children fits.
+        List<Transform> Tchild1 = new List<Transform>();
 
 
         if (GameObject.Find("RemainBorder"))
@@ -543,7 +542,7 @@ public partial class LevelController : MonoBehaviour
                 // Only children whose names start with "Pin" are removed from RemainBorder.
                 if (child1.name.Substring(0, 3) == "Pin")
                 {
-                    Tchild1[j0++] = child1;
+                    Tchild1.Add(child1);
                 }
 
             }
@@ -563,7 +562,7 @@ public partial class LevelController : MonoBehaviour
         {
             foreach (Transform child1 in GameObject.Find("BlockBaseSSS").transform)
             {
-                Tchild1[j0++] = child1;
+                Tchild1.Add(child1);
             }
             foreach (Transform child1 in Tchild1)
             {
@@ -580,7 +579,7 @@ public partial class LevelController : MonoBehaviour
         {
             foreach (Transform child1 in GameObject.Find("DeleteObjectSSS").transform)
             {
-                Tchild1[j0++] = child1;
+                Tchild1.Add(child1);
             }
             foreach (Transform child1 in Tchild1)
             {
