@@ -43,8 +43,8 @@ public class Level_A55 : MonoBehaviour
 		float x0 = 0f;
 		
 		ii = 0;
-		LevelController.x_algorithm[j, ii] = x0;
-		LevelController.y_algorithm[j,ii] = LevelController.ybase + LevelController.block_d1[j] + r;
+		LevelController.x_algorithm[j, ii] = x0 + r;
+		LevelController.y_algorithm[j,ii] = LevelController.ybase + LevelController.block_d1[j];
 		LevelController.t_algorithm[j, ii + LevelController.n_algorithm[j]] = dart_time;
 		LevelController.rot_algorithm[j,ii] = 0;
 		
