@@ -47,7 +47,7 @@ public class Level_A57 : MonoBehaviour
 		LevelController.t_algorithm[j, ii + LevelController.n_algorithm[j]] = dart_time;
 		LevelController.rot_algorithm[j,ii] = 0;
 		
-		LevelController.n_algorithm [j] = n;
+		LevelController.n_algorithm [j] = 2 * n;
 		
 		float deg_cons = (360.0f / n);
 		
