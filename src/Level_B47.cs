@@ -85,7 +85,7 @@ public class Level_B47 : MonoBehaviour {
 		LevelController.rot_algorithm[stickId,n] = 0;
 		n++;
 
-		LevelController.t_algorithm[stickId,n] = ttime/rectWidth*2.0f*rectHeigth*rTTime;
+		LevelController.t_algorithm[stickId,n] = ttime/rectWidth*2.0f*rectHeigth;
 		LevelController.x_algorithm[stickId,n] = 0.0f;
 		LevelController.y_algorithm[stickId,n] = LevelController.ybase + LevelController.block_d1[stickId] + 2*rectHeigth;
 		LevelController.t_algorithm [stickId, n + LevelController.n_algorithm [stickId]] = rTTime;
