@@ -21,7 +21,7 @@ public class Level_B83 : MonoBehaviour {
 			LevelController.dart_timer[i]= 0;
 		}
 		
-		LevelController.numOfBlocks =4;
+		LevelController.numOfBlocks =3;
 		
 		// block_1
 		int iB=1;
