@@ -149,19 +149,19 @@ public class Level_B90 : MonoBehaviour
 						LevelController.x_algorithm [numOfBlock, 1] = 0;
 						LevelController.y_algorithm [numOfBlock, 1] = LevelController.ybase + y1;
 					LevelController.t_algorithm [numOfBlock, lastItem + LevelController.n_algorithm [numOfBlock]] = tBgn;
-						LevelController.rot_algorithm [numOfBlock, lastItem] = 180;
+						LevelController.rot_algorithm [numOfBlock, lastItem] = 0;
 						lastItem++;
 						LevelController.t_algorithm [numOfBlock, 2] = t1;
 						LevelController.x_algorithm [numOfBlock, 2] = x;
 						LevelController.y_algorithm [numOfBlock, 2] = LevelController.ybase + y2;
 					LevelController.t_algorithm [numOfBlock, lastItem + LevelController.n_algorithm [numOfBlock]] = tBgn;
-						LevelController.rot_algorithm [numOfBlock, lastItem] = 180;
+						LevelController.rot_algorithm [numOfBlock, lastItem] = 0;
 						lastItem++;
 						LevelController.t_algorithm [numOfBlock, 3] = t1;
 						LevelController.x_algorithm [numOfBlock, 3] = -x;
 						LevelController.y_algorithm [numOfBlock, 3] = LevelController.ybase + y2;
 					LevelController.t_algorithm [numOfBlock, lastItem + LevelController.n_algorithm [numOfBlock]] = tBgn;
-						LevelController.rot_algorithm [numOfBlock, lastItem] = 0;
+						LevelController.rot_algorithm [numOfBlock, lastItem] = 180;
 			}
 	}
 }
