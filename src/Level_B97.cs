@@ -143,16 +143,15 @@ public class Level_B97 : MonoBehaviour {
 
 	public void functionAfterDartCollisionToBlock()
 	{
-		// Blocks 1, 3 and 4 are handled as a group and reverse block 1, so adding a copy needs a
+		// Blocks 1, 3, 4 and 5 are handled as a group and reverse block 1, so adding a copy needs a
 		// matching number here.
-		if (LevelController.collision_WoodNumber == 1|| LevelController.collision_WoodNumber == 3 || LevelController.collision_WoodNumber == 4)
+		if (LevelController.collision_WoodNumber == 1|| LevelController.collision_WoodNumber == 3 || LevelController.collision_WoodNumber == 4 || LevelController.collision_WoodNumber == 5)
 		{
 			UnityEngine.GameObject.Find("Block_1").GetComponent<WoodController>().changeDirectionOfMove();
 		}
-		else if (LevelController.collision_WoodNumber == 2 || LevelController.collision_WoodNumber == 5 || LevelController.collision_WoodNumber == 6)
+		else if (LevelController.collision_WoodNumber == 2 || LevelController.collision_WoodNumber == 6 || LevelController.collision_WoodNumber == 7 || LevelController.collision_WoodNumber == 8)
 		{
-			// Blocks 2, 5 and 6 reverse block 2. Hits on blocks 7 and 8 match neither branch and
-			// do nothing.
+			// Blocks 2, 6, 7 and 8 reverse block 2.
 			UnityEngine.GameObject.Find("Block_2").GetComponent<WoodController>().changeDirectionOfMove();
 		}
 		
