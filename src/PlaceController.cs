@@ -28,10 +28,14 @@ public class PlaceController : MonoBehaviour {
 			posNew = new Vector3(transform.localPosition.x,Hmax * scY, transform.localPosition.z);
 		}
 		
-		// A zero move time snaps into place instead of tweening. The snap always sets world
-		// position, even when isLocal is true.
+		// A zero move time snaps into place instead of tweening. The snap sets local
+		// position when isLocal is true, world position otherwise.
 		if (tMove == 0f){
-			transform.position = posNew;
+			if (isLocal) {
+				transform.localPosition = posNew;
+			} else {
+				transform.position = posNew;
+			}
 		} else {
 			iTween.MoveTo(this.gameObject, iTween.Hash("position", posNew, "time", tMove, "easeType", iTween.EaseType.linear, "loopType", iTween.LoopType.none, "isLocal", isLocal));
 		}
