@@ -90,6 +90,8 @@ namespace Soomla.Store.Example
 
 		public void onUnexpectedStoreError(int errorCode) {
 			SoomlaUtils.LogError("ExampleEventHandler", "error with code: "+errorCode);
+			if (MainObjectController.touchOrderTurn == -100)
+				hidePleaseWait();
 		}
 
 		public void setupItemsAffordability() {
@@ -253,6 +255,7 @@ namespace Soomla.Store.Example
 						StoreInventory.BuyItem (currencyPack.ItemId);
 					} catch (UnityEngine.UnityException e) {
 						Debug.Log ("MySOOMLA/UNITY-->" + e.Message);
+						hidePleaseWait ();
 					}
 
 
@@ -272,6 +275,7 @@ namespace Soomla.Store.Example
 						StoreInventory.BuyItem (currencyPack.ItemId);
 					} catch (UnityEngine.UnityException e) {
 						Debug.Log ("MySOOMLA/UNITY-->" + e.Message);
+						hidePleaseWait ();
 					}
 
 
@@ -289,6 +293,7 @@ namespace Soomla.Store.Example
 						StoreInventory.BuyItem (currencyPack.ItemId);
 					} catch (UnityEngine.UnityException e) {
 						Debug.Log ("MySOOMLA/UNITY-->" + e.Message);
+						hidePleaseWait ();
 					}
 
 
@@ -305,6 +310,7 @@ namespace Soomla.Store.Example
 						StoreInventory.BuyItem (virtualGood.ItemId);
 					} catch (UnityEngine.UnityException e) {
 						Debug.Log ("MySOOMLA/UNITY-->" + e.Message);
+						hidePleaseWait ();
 					}
 
 
@@ -319,6 +325,7 @@ namespace Soomla.Store.Example
 						StoreInventory.BuyItem (virtualGood.ItemId);
 					} catch (UnityEngine.UnityException e) {
 						Debug.Log ("MySOOMLA/UNITY-->" + e.Message);
+						hidePleaseWait ();
 					}
 				} else if (buttString == "Buy-RemoveAd") {
 					showPleaseWait ();
@@ -331,6 +338,7 @@ namespace Soomla.Store.Example
 						StoreInventory.BuyItem (virtualGood.ItemId);
 					} catch (UnityEngine.UnityException e) {
 						Debug.Log ("MySOOMLA/UNITY-->" + e.Message);
+						hidePleaseWait ();
 					}
 				}
 				
