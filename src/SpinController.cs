@@ -71,7 +71,7 @@ public class SpinController : MonoBehaviour {
 	public void moveUpPublic()
 	{
 		// Closes only while the wheel owns input (88).
-		if(MainObjectController.touchOrderTurn==88)
+		if(MainObjectController.touchOrderTurn==88 && !hasTouchSpin)
 		{
 			hasTouchSpin = true ;
 			StartCoroutine(moveUp(0.1f));
