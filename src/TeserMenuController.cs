@@ -125,7 +125,7 @@ public class TeserMenuController : MonoBehaviour {
                 pageN--;
                 GameObject.Find("TesterMenu").transform.Find("Page" + pageN.ToString()).gameObject.SetActive(true);
             }
-            else if (hitCollider.transform.name == "FQ")
+            else if (hitCollider.transform.name == "FQ" && hitCollider.GetComponent<SpriteRenderer>().color.a == 1f)
             {
                 // The free-text answer is stored as question 8, separate from the checkbox
                 // answers.
