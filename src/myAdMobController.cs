@@ -94,8 +94,12 @@ public class myAdMobController : MonoBehaviour {
 	public void HandleAdLoaded(object sender, EventArgs args)
 	{
 		Debug.Log ("adMob - HandleBannerAdLoaded event received 222222." );
-		// The banner is shown as soon as it loads, even if hideBannerAd was called earlier.
-		bannerView.Show();
+		// The banner is shown as soon as it loads, unless hideBannerAd was called earlier.
+		if(isOff){
+			bannerView.Hide();
+		}else{
+			bannerView.Show();
+		}
 	}
 
 	public void HandleAdFailedToLoad(object sender, AdFailedToLoadEventArgs args)
