@@ -516,8 +516,9 @@ public partial class LevelController : MonoBehaviour
 				GameObject gg1 = GameObject.Find("Boost-Select0").gameObject;
 				
 				// A hidden select sprite means simplify was chosen: it is undone, and simplifyCoinValue
-				// is added back to the coin total and saved under totalCoin.
+				// is added back to the coin total, only when it was charged, and saved under totalCoin.
 				if(gg1.GetComponent<SpriteRenderer>().enabled == false){
+					bool tempWasCharged = isEasyfiedLevel;
 					isEasyfiedLevel = false ; 
 					gg1.GetComponent<SpriteRenderer>().enabled = true ;
 					gg1.transform.Find("Boost-Select1").GetComponent<SpriteRenderer>().enabled = false;
@@ -525,9 +526,12 @@ public partial class LevelController : MonoBehaviour
 					
 					
 					
-					MainObjectController.totalCoin += simplifyCoinValue;
-					PlayerPrefs.SetInt("totalCoin",MainObjectController.totalCoin);
-					GameObject.Find("TotalCoin").GetComponent<totalCoinController>().updateValue();
+					if(tempWasCharged)
+					{
+						MainObjectController.totalCoin += simplifyCoinValue;
+						PlayerPrefs.SetInt("totalCoin",MainObjectController.totalCoin);
+						GameObject.Find("TotalCoin").GetComponent<totalCoinController>().updateValue();
+					}
 					
 					
 				}
