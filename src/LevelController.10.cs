@@ -164,6 +164,8 @@ public partial class LevelController : MonoBehaviour {
             GameObject.Find("LevelSSS_B").GetComponent<Level_B91>().functionAfterDartCollisionToBlock();
         }else if(levelString=="B96"){
             GameObject.Find("LevelSSS_B").GetComponent<Level_B96>().functionAfterDartCollisionToBlock();
+        }else if(levelString=="B97"){
+            GameObject.Find("LevelSSS_B").GetComponent<Level_B97>().functionAfterDartCollisionToBlock();
         }else if(levelString=="B98"){
             GameObject.Find("LevelSSS_B").GetComponent<Level_B98>().functionAfterDartCollisionToBlock();
         }else if (levelString == "B99")
