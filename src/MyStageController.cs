@@ -304,8 +304,8 @@ public class Level_B30 : MonoBehaviour {
         LevelController.t_algorithm[targetI, iTimer + LevelController.n_algorithm[targetI]] = tStay;
         LevelController.rot_algorithm[targetI, iTimer] = 0;
 
-        // This fifth write uses index 5 even though n_algorithm is 4. Its travel time lands in
-        // slot 5, the same slot that holds the stay time written for iTimer 1.
+        // This fifth write uses index 4, the last of the n_algorithm = 4 moves. Its travel time
+        // lands in slot 4, over the stay written for point 0, which no move reads.
         iTimer++; LevelController.t_algorithm[targetI,iTimer] = tLonger; LevelController.x_algorithm[targetI, iTimer] = xx;
         LevelController.y_algorithm[targetI, iTimer] = LevelController.ybase + LevelController.block_d1[targetI];
         LevelController.t_algorithm[targetI, iTimer + LevelController.n_algorithm[targetI]] = tStay;
