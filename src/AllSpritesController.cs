@@ -126,7 +126,7 @@ public class AllSpritesController : MonoBehaviour {
 				// Steps of 5/255 take 51 calls to fade from full alpha; the pin colour is read
 				// from Par and written to all its parts.
 				colporColor.a -= (float)(5f/255f);
-				if(colporColor.a <=(float) 0.0f){
+				if(colporColor.a <= 0.0f){
 					Destroy(child.gameObject);
 				}else{
 					child.transform.Find("Square_Item").transform.Find("Par").GetComponent<SpriteRenderer>().color = colporColor;
@@ -136,7 +136,7 @@ public class AllSpritesController : MonoBehaviour {
 			}else if(child.name == "blockCopy"){
 				Color blockColor = (Color)child.transform.Find("Cube").transform.Find("T1").GetComponent<SpriteRenderer>().color;
 				blockColor.a -= (float)(5f/255f);
-				if(blockColor.a <=(float) 0.0f){
+				if(blockColor.a <= 0.0f){
 					Destroy(child.gameObject);
 				}else{
 					child.transform.Find("Cube").transform.Find("T1").GetComponent<SpriteRenderer>().color = blockColor;
@@ -150,7 +150,7 @@ public class AllSpritesController : MonoBehaviour {
 				Color fingerPrintclr = (Color)child.GetComponent<SpriteRenderer>().color;
 				// Fingerprints fade four times faster, 20/255 per call.
 				fingerPrintclr.a -= (float)(20f/255f);
-				if(fingerPrintclr.a <=(float) 0.0f){
+				if(fingerPrintclr.a <= 0.0f){
 					Destroy(child.gameObject);
 				}else{
 					child.GetComponent<SpriteRenderer>().color = fingerPrintclr;
@@ -162,7 +162,7 @@ public class AllSpritesController : MonoBehaviour {
 				fingerPrintclr.b = 0;
 				// parak turns black and drops 130/255 per call, gone in two calls from full alpha.
 				fingerPrintclr.a -= (float)(130f/255f);
-				if(fingerPrintclr.a <=(float) 0.0f){
+				if(fingerPrintclr.a <= 0.0f){
 					Destroy(child.gameObject);
 				}else{
 					child.GetComponent<SpriteRenderer>().color = fingerPrintclr;

@@ -281,9 +281,9 @@ public partial class LevelController : MonoBehaviour {
 			offAllOtherGrafitiies();
 		// Each Butt-Retry is checked before it is hidden because transform.Find gives null when
 		// the child is missing. MenuSSS and both ad menus are still expected to exist.
-		if((bool)GameObject.Find("MenuSSS").transform.Find("AdMenu").transform.Find("Butt-Retry"))
+		if(GameObject.Find("MenuSSS").transform.Find("AdMenu").transform.Find("Butt-Retry"))
 			GameObject.Find("MenuSSS").transform.Find("AdMenu").transform.Find("Butt-Retry").gameObject.SetActive(false);
-		if((bool)GameObject.Find("MenuSSS").transform.Find("Graffiti-AdMenu").transform.Find("Butt-Retry"))
+		if(GameObject.Find("MenuSSS").transform.Find("Graffiti-AdMenu").transform.Find("Butt-Retry"))
 			GameObject.Find("MenuSSS").transform.Find("Graffiti-AdMenu").transform.Find("Butt-Retry").gameObject.SetActive(false);
 
 		// View 2 reads this flag to choose its 0.3 s retry move.

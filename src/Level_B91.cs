@@ -47,7 +47,7 @@ public class Level_B91 : MonoBehaviour
 		// With n1 = 8, the points span x = -5.5 to 5.5 in steps of 11 / 7 ≈ 1.571.
 		float dTO = (float)dTot / (n1 - 1);
 		// The full pass takes 3.5 s, split into 8 steps of 0.4375 s each.
-		float t = (float)3.5f / n1;
+		float t = 3.5f / n1;
 
 		lBlock = 0.4f;
 			for (int i = 1; i <= n1; i++) {
