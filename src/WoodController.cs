@@ -296,10 +296,9 @@ public class WoodController : MonoBehaviour {
 		quest1Started = true;
 		yield return new WaitForSeconds (t1);
 		quest1Started = false;
-		// Shared movement is started once by LevelController instead of by each block.
-		if (!LevelController.isMoveOfMode2) {
-			makeFirstMove ();
-		}
+		// makeFirstMove leaves blocks on the shared movement to LevelController, which starts it
+		// once; blocks with their own move, random jumps or a parent start here.
+		makeFirstMove ();
 		// Only the block with the highest number finishes the intro: it restores input, sends the
 		// hand away and starts the shared movement.
 		if (woodNumber == LevelController.numOfBlocks) {

@@ -48,6 +48,31 @@ public class PlayTests : GameTest
     }
 
     [Fact]
+    public void OnTheFirstViewOfASharedMoveLevelABlockWithItsOwnPathStartsItToo()
+    {
+        LaunchToBoosterPageOfLevel1();
+        MainObjectController.selectedLevel = 96;   // B96: block 17 moves apart from the shared loop
+        Press("Butt-Play1");
+        Run(1f);
+        Assert.True(MainObjectController.isLevelFirstView);
+        // While the blocks are drawn, block 17 gets a path of its own: back and forth along its row.
+        LevelController.n_algorithm[17] = 2;
+        for (int k = 1; k <= 2; k++)
+        {
+            LevelController.x_algorithm[17, k] = k == 1 ? -1 : 1;
+            LevelController.y_algorithm[17, k] = LevelController.y_algorithm[17, 0];
+            LevelController.t_algorithm[17, k] = 1;
+        }
+        Run(15f);
+
+        Assert.False(MainObjectController.isLevelFirstView);
+        float x = Find("Block_17").transform.position.x;
+        Run(0.5f);
+        Assert.NotEqual(x, Find("Block_17").transform.position.x);
+        NoErrors();
+    }
+
+    [Fact]
     public void TouchShootsTheDartAndTheLastOneGoesInSlowMotion()
     {
         Play(1);
